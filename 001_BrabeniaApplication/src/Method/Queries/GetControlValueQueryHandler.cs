@@ -1,0 +1,24 @@
+using AutoMapper;
+using MediatR;
+using Brabenia.Domain.Services;
+using Brabenia.WebUI.Shared.Common;
+
+namespace Brabenia.Application.Method.Queries
+{
+    public class GetControlValueQueryHandler : IRequestHandler<GetControlValueQuery, MControlValue>
+    {
+        private readonly IMethodApiService _repository;
+
+        public GetControlValueQueryHandler(IMethodApiService repository, IMapper mapper)
+        {
+            _repository = repository;
+        }
+        public async Task<MControlValue> Handle(GetControlValueQuery request, CancellationToken cancellationToken)
+        {
+            // All request fields are passed straight through to the service. The cancellation
+            // token is not passed on, so the call runs to completion.
+            return await _repository.GetControlValueAsync(request.methodOid, request.controlOid, request.filter, request.contextXPath, request.contextIdentity);
+
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using MediatR;
+using Brabenia.Domain.Services;
+using Brabenia.WebUI.Shared.Common.Models;
+
+
+namespace Brabenia.Application.Views.Queries
+{
+    /// <summary>
+    /// Passes the view or method lookup for one user, context and screen section to the views
+    /// service.
+    /// </summary>
+    public class GetFenixViewsQueryHandler : IRequestHandler<GetFenixViewsQuery, ViewsMethodsVm>
+    {
+        private readonly IViewsFenixService _service;
+
+        public GetFenixViewsQueryHandler(IViewsFenixService   repository)
+        {
+            _service = repository;
+        }
+
+
+        public async Task<ViewsMethodsVm> Handle(GetFenixViewsQuery request, CancellationToken cancellationToken)
+        {
+            ViewsMethodsVm result=new ViewsMethodsVm();
+         
+                // The service result replaces the preset empty model, so a null from the service
+                // is returned as null.
+                result = await _service.GetViewsOrMethodsAsync(request.identity,request.context,request.section,request.region,request.methodRegion,request.type);
+            return result;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace Brabenia.Domain.Common
+{
+    /// <summary>
+    /// Author and editor ids share one type; the times are meant to be in UTC.
+    /// </summary>
+    public interface IBaseAuditable<TAuditId> : IBaseAuditable
+    {
+        TAuditId AuthorOid { get; set; }
+
+        DateTime CreatedUtc { get; set; }
+
+        TAuditId EditorOid { get; set; }
+
+        DateTime ModifiedUtc { get; set; }
+    }
+}

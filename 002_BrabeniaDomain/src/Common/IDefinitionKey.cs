@@ -1,0 +1,10 @@
+namespace Brabenia.Domain.Common
+{
+    /// <summary>
+    /// Definition identified by a string key.
+    /// </summary>
+    public interface IDefinitionKey : IDefinition
+    {
+        string Key { get; set; }
+    }
+}

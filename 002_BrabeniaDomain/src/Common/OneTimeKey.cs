@@ -1,0 +1,13 @@
+namespace Brabenia.Domain.Common;
+
+/// <summary>
+/// Holds a single key string.
+/// </summary>
+public class OneTimeKey
+{
+    public string Key
+    {
+        get;
+        set;
+    }
+}

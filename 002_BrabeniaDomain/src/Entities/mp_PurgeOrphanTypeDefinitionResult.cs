@@ -1,0 +1,9 @@
+namespace Brabenia.Domain.Entities;
+
+/// <summary>
+/// Holds a type key reported with bad nesting, one per row.
+/// </summary>
+public class mp_PurgeOrphanTypeDefinitionResult
+{
+    public string BadNestingTypeKey { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace Brabenia.Domain.Entities
+{
+    /// <summary>
+    /// Has no mapped properties, so every column of this result is ignored.
+    /// </summary>
+    public class sp_GetMethodsAllResult
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brabenia.Domain.Entities
+{
+    /// <summary>
+    /// No properties are declared, so every column here is ignored.
+    /// </summary>
+    public class sp_GetProcessRangeResult
+    {
+    }
+}

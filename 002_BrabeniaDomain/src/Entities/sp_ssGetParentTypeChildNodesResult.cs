@@ -1,0 +1,9 @@
+namespace Brabenia.Domain.Entities
+{
+    /// <summary>
+    /// No properties are declared, so no column of this result is mapped.
+    /// </summary>
+    public class sp_ssGetParentTypeChildNodesResult
+    {
+    }
+}

@@ -1,0 +1,39 @@
+namespace Brabenia.Domain.Entities;
+
+/// <summary>
+/// Child node row with relevance, context and the parent link alongside the node, type and class
+/// fields.
+/// </summary>
+public class sp_ssSelectChildNodesResult
+{
+    public int iNodeID { get; set; }
+    public string? vchrNodeKey { get; set; }
+    public int iTypeID { get; set; }
+    public string? vchrName { get; set; }
+    public int iActive { get; set; }
+    public int iAccessControlID { get; set; }
+    public DateTime dtCreated { get; set; }
+    public DateTime dtModified { get; set; }
+    public int iCreatedByID { get; set; }
+    public int iModifiedByID { get; set; }
+    public int iClassID { get; set; }
+    public string vchrTypeKey { get; set; }
+    public string vchrTypeName { get; set; }
+    public string? vchrIconSRC { get; set; }
+    public string? vchrTreeIconSRC { get; set; }
+    public string? vchrHREF { get; set; }
+    public byte iWorkUnit { get; set; }
+    public int iSearchable { get; set; }
+    public int iSearchTarget { get; set; }
+    public string vchrClassKey { get; set; }
+    public string vchrClassName { get; set; }
+    public int iRelevance { get; set; }
+    public string? vchrContext { get; set; }
+    public int iNestingID { get; set; }
+    public int iNestingDefinitionID { get; set; }
+    /// <summary>
+    /// The parent's node ID, which ties each child back to the node it was selected under.
+    /// </summary>
+    public int iParentNodeID { get; set; }
+    public string? vchrDisplayName { get; set; }
+}

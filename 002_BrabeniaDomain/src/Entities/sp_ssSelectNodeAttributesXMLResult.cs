@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Brabenia.Domain.Entities;
+
+/// <summary>
+/// Single XML column mapped the same way as the other XML results.
+/// </summary>
+public class sp_ssSelectNodeAttributesXMLResult
+{
+    [Column("XML_F52E2B61-18A1-11d1-B105-00805F49916B")]
+    public string? XML_F52E2B6118A111d1B10500805F49916B { get; set; }
+}

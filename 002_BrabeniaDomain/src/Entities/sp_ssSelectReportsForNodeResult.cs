@@ -1,0 +1,41 @@
+namespace Brabenia.Domain.Entities
+{
+    /// <summary>
+    /// Row shape returned by sp_ssSelectReportsForNode. Property names must match the result-set
+    /// columns so the rows can be mapped.
+    /// </summary>
+    public class sp_ssSelectReportsForNodeResult
+    {
+        public int iNodeID {get; set;}
+        public string vchrNodeKey {get; set;}
+        public int iTypeID {get; set;}
+        public string vchrName {get; set;}
+        public int iActive {get; set;}
+        public int iAccessControlID {get; set;}
+        public System.DateTime dtCreated {get; set;}
+        public System.DateTime dtModified {get; set;}
+        public int iCreatedByID {get; set;}
+        public int iModifiedByID {get; set;}
+        public int iClassID {get; set;}
+        public string vchrTypeKey {get; set;}
+        public string vchrTypeName {get; set;}
+        public string vchrIconSRC {get; set;}
+        public string vchrTreeIconSRC {get; set;}
+        public string vchrHREF {get; set;}
+        public byte iWorkUnit {get; set;}
+        public int iSearchable {get; set;}
+        public int iSearchTarget {get; set;}
+        public string vchrClassKey {get; set;}
+        public string vchrClassName {get; set;}
+        public int iRelevance {get; set;}
+        public string vchrContext {get; set;}
+        public int iNestingID {get; set;}
+        public int iNestingDefinitionID {get; set;}
+        public int iParentNodeID {get; set;}
+        public string vchrDisplayName {get; set;}
+
+        public sp_ssSelectReportsForNodeResult()
+        {
+        }
+    }
+}

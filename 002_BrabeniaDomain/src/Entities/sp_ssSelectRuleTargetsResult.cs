@@ -1,0 +1,13 @@
+namespace Brabenia.Domain.Entities
+{
+    
+    /// <summary>
+    /// Has no properties. It serves only as the result type of its procedure.
+    /// </summary>
+    public class sp_ssSelectRuleTargetsResult
+    {
+        public sp_ssSelectRuleTargetsResult()
+        {
+        }
+    }
+}

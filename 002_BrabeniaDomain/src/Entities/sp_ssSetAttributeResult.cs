@@ -1,0 +1,12 @@
+namespace Brabenia.Domain.Entities
+{	
+    /// <summary>
+    /// Has no properties. It serves only as the result type of its procedure.
+    /// </summary>
+    public class sp_ssSetAttributeResult
+    {
+        public sp_ssSetAttributeResult()
+        {
+        }
+    }
+}
