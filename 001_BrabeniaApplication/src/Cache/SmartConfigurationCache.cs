@@ -16,10 +16,10 @@ public class SmartConfigurationCache : ISmartConfigurationCache
 {
     private readonly IAppCache _cache;
     private readonly IBrabeniaDbContext _context;
-    private readonly IUnitOfWork _unitOfWork;
+    private readonly IUnitOfWork<int, int> _unitOfWork;
     private readonly ICurrentUser _currentUser;
 
-    public SmartConfigurationCache(IAppCache cache, IBrabeniaDbContext context, IUnitOfWork unitOfWork, ICurrentUser currentUser)
+    public SmartConfigurationCache(IAppCache cache, IBrabeniaDbContext context, IUnitOfWork<int, int> unitOfWork, ICurrentUser currentUser)
     {
         _cache = cache;
         _context = context;

@@ -1,7 +1,6 @@
 using Brabenia.WebUI.Shared.Common;
 using Brabenia.WebUI.Shared.MyItems;
 using MediatR;
-using Brabenia.Application.Common.Interfaces;
 using Microsoft.EntityFrameworkCore;
 
 #nullable disable

@@ -8,8 +8,8 @@ namespace Brabenia.Domain.Cache
 {
     /// <summary>
     /// Reads cache entries through private fields of LazyCache and
-    /// Microsoft.Extensions.Caching.Memory, so a library upgrade that renames those fields can make
-    /// these methods return nothing.
+    /// Microsoft.Extensions.Caching.Memory, in the layout of the older and of the newer versions of
+    /// MemoryCache.
     /// </summary>
     public static class LazyCacheExtensions
     {
@@ -42,7 +42,8 @@ namespace Brabenia.Domain.Cache
 
             // Typed as dynamic because the collection type is internal; each item is a key/value
             // pair whose Value is the entry.
-            var cacheCollection = coherentStateValueProp?.GetValue(coherentStateValue) as dynamic;
+            var cacheCollection = coherentStateValueProp?.GetValue(coherentStateValue) as dynamic
+                ?? EntriesOf(coherentStateField.FieldType, coherentStateValue);
 
             if (cacheCollection == null)
             {
@@ -63,6 +64,16 @@ namespace Brabenia.Domain.Cache
                 yield return cacheValue;
             }
         }
+
+        /// <summary>
+        /// Newer versions of MemoryCache keep the entries of the coherent state in two dictionaries,
+        /// one for string keys and one for other keys, instead of the EntriesCollection property.
+        /// </summary>
+        private static IEnumerable<object> EntriesOf(Type coherentStateType, object coherentState)
+            => new[] { "_stringEntries", "_nonStringEntries" }
+                .Select(name => coherentStateType.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(coherentState))
+                .OfType<IEnumerable>()
+                .SelectMany(entries => entries.Cast<object>());
 
         /// <summary>
         /// Groups entries by the key text before the first colon, so "Product:1.2" and "Product:3"

@@ -7,8 +7,7 @@ namespace Brabenia.Domain.Common
     /// <summary>
     /// Global definitions.
     /// </summary>
-    [Serializable]
-    public class Definitions
+    public partial class Definitions
     {
         /// <summary>
         /// Represents the available scan mode in search queries.
@@ -180,7 +179,22 @@ namespace Brabenia.Domain.Common
             /// Value from a lookup list.
             /// </summary>
             [System.Xml.Serialization.XmlEnum]
-            ListLookup = 18
+            ListLookup = 18,
+            /// <summary>
+            /// Decimal number shown as its text (grid columns).
+            /// </summary>
+            [System.Xml.Serialization.XmlEnum]
+            Decimal = 19,
+            /// <summary>
+            /// Currency amount shown as its text (grid columns).
+            /// </summary>
+            [System.Xml.Serialization.XmlEnum]
+            Currency = 20,
+            /// <summary>
+            /// Plain string shown as its text (grid columns).
+            /// </summary>
+            [System.Xml.Serialization.XmlEnum]
+            String = 21
         }
 
 

@@ -6,8 +6,7 @@ namespace Brabenia.Domain.Common
 {
 
 	#region Definitions
-	[Serializable]
-	public class Definitions
+	public partial class Definitions
 	{
 
 

@@ -94,28 +94,28 @@ namespace Brabenia.Domain.Entities
 
             switch (AttributeDefinition.DataTypeKey)
             {
-                case nameof(AttributeDataType.TEXT):
-                case nameof(AttributeDataType.NUMERIC):
-                case nameof(AttributeDataType.INTEGER):
-                case nameof(AttributeDataType.MONEY):
-                case nameof(AttributeDataType.BOOLEAN):
-                case nameof(AttributeDataType.DATE):
-                case nameof(AttributeDataType.DATETIME):
-                case nameof(AttributeDataType.TIME):
-                case nameof(AttributeDataType.EMAIL):
-                case nameof(AttributeDataType.PERCENTAGE):
-                case nameof(AttributeDataType.PHONE):
-                case nameof(AttributeDataType.RANGE):
-                case nameof(AttributeDataType.URL):
+                case "TEXT":
+                case "NUMERIC":
+                case "INTEGER":
+                case "MONEY":
+                case "BOOLEAN":
+                case "DATE":
+                case "DATETIME":
+                case "TIME":
+                case "EMAIL":
+                case "PERCENTAGE":
+                case "PHONE":
+                case "RANGE":
+                case "URL":
                     return Value;
-                case nameof(AttributeDataType.LARGETEXT):
-                case nameof(AttributeDataType.FILE):
-                case nameof(AttributeDataType.HTML):
-                case nameof(AttributeDataType.XML):
-                case nameof(AttributeDataType.CUSTOMCODE):
+                case "LARGETEXT":
+                case "FILE":
+                case "HTML":
+                case "XML":
+                case "CUSTOMCODE":
                     return TxtValue;
                 // Image bytes are decoded as UTF-16, mirroring how SetValue encodes string input.
-                case nameof(AttributeDataType.IMAGE):
+                case "IMAGE":
                     return ImgValue != null && ImgValue.Length > 0
                         ? System.Text.Encoding.Unicode.GetString(ImgValue)
                         : null;
@@ -148,14 +148,14 @@ namespace Brabenia.Domain.Entities
 
             switch (dtKey)
             {
-                case nameof(AttributeDataType.LARGETEXT):
-                case nameof(AttributeDataType.FILE):
-                case nameof(AttributeDataType.HTML):
-                case nameof(AttributeDataType.XML):
-                case nameof(AttributeDataType.CUSTOMCODE):
+                case "LARGETEXT":
+                case "FILE":
+                case "HTML":
+                case "XML":
+                case "CUSTOMCODE":
                     TxtValue = value == null ? null : value.ToString();
                     break;
-                case nameof(AttributeDataType.IMAGE):
+                case "IMAGE":
                     // A byte array is stored as is and a string as UTF-16 bytes; a useful value of
                     // any other type leaves ImgValue unchanged.
                     if (value.IsUseful())
@@ -174,19 +174,19 @@ namespace Brabenia.Domain.Entities
                         ImgValue = null;
                     }
                     break;
-                case nameof(AttributeDataType.TEXT):
-                case nameof(AttributeDataType.NUMERIC):
-                case nameof(AttributeDataType.INTEGER):
-                case nameof(AttributeDataType.MONEY):
-                case nameof(AttributeDataType.BOOLEAN):
-                case nameof(AttributeDataType.DATE):
-                case nameof(AttributeDataType.DATETIME):
-                case nameof(AttributeDataType.TIME):
-                case nameof(AttributeDataType.EMAIL):
-                case nameof(AttributeDataType.PERCENTAGE):
-                case nameof(AttributeDataType.PHONE):
-                case nameof(AttributeDataType.RANGE):
-                case nameof(AttributeDataType.URL):
+                case "TEXT":
+                case "NUMERIC":
+                case "INTEGER":
+                case "MONEY":
+                case "BOOLEAN":
+                case "DATE":
+                case "DATETIME":
+                case "TIME":
+                case "EMAIL":
+                case "PERCENTAGE":
+                case "PHONE":
+                case "RANGE":
+                case "URL":
                 // Any unlisted key is stored in Value.
                 default:
                     Value = value == null ? null : value.ToString();

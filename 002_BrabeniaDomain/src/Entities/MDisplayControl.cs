@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text.Json.Serialization;
 using System.Xml.Serialization;
 using Brabenia.Domain.Common;
-using Brabenia.Domain.Common.ActionInfoInstructions;
+using static Brabenia.Domain.Common.ActionInfoInstructions;
 using Brabenia.Domain.Common.Extensions;
 using Brabenia.Domain.Configuration.Xml;
 using static Brabenia.Domain.Common.Extensions.StringExtensions;

@@ -5,7 +5,6 @@ using System.Text.Json.Serialization;
 using System.Xml.Serialization;
 using Brabenia.Domain.Common;
 using Brabenia.Domain.Security;
-using DataTransferObjects.Metadata;
 using LazyCache;
 using Ardalis.GuardClauses;
 using Brabenia.Domain.Common.Extensions;

@@ -1,5 +1,4 @@
 using System;
-using DTO = DataTransferObjects;
 using Brabenia.Domain.Common;
 
 namespace Brabenia.Domain.Entities

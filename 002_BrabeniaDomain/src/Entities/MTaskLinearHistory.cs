@@ -1,6 +1,5 @@
 using Brabenia.Domain.Common;
 using Ardalis.GuardClauses;
-using Brabenia.Domain.Common.SearchableEntity;
 
 namespace Brabenia.Domain.Entities
 {

@@ -1,4 +1,3 @@
-using Brabenia.Domain.Common.Definitions;
 using Brabenia.Domain.Common.Extensions;
 using System;
 using System.Text;

@@ -1,4 +1,4 @@
-using Brabenia.Domain.Common.Definitions;
+using static Brabenia.Domain.Common.Definitions;
 using System.Collections.Generic;
 
 namespace Brabenia.Domain.Grid

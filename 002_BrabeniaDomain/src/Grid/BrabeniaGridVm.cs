@@ -1,5 +1,5 @@
 using Brabenia.Domain.Common;
-using Brabenia.Domain.Common.Definitions;
+using static Brabenia.Domain.Common.Definitions;
 using Brabenia.Domain.Common.Extensions;
 using Brabenia.Domain.Entities;
 using System;

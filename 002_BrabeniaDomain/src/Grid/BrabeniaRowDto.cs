@@ -1,6 +1,4 @@
 using Brabenia.Domain.Common;
-using Brabenia.Domain.Common.Definitions;
-using Brabenia.Domain.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,9 +2,8 @@ using System;
 using System.Collections.Concurrent;
 using System.Text.Json.Serialization;
 using System.Threading.Tasks;
-using Brabenia.Domain.Common.Definitions;
+using static Brabenia.Domain.Common.Definitions;
 using Brabenia.Domain.Exceptions;
-using Converter = Brabenia.WebUI.Shared.CustomConvert.Converter;
 
 namespace Brabenia.Domain.Grid
 {

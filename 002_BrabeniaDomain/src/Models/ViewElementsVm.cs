@@ -1,4 +1,3 @@
-using Brabenia.Domain.Common.Definitions;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

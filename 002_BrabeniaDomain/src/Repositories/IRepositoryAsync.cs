@@ -9,6 +9,13 @@ using Brabenia.Domain.Common;
 namespace Brabenia.Domain.Repositories;
 
 /// <summary>
+/// Async repository of an entity with an int Oid.
+/// </summary>
+public interface IRepositoryAsync<T> : IRepositoryAsync<T, int> where T : class, IBaseEntity<int>
+{
+}
+
+/// <summary>
 /// Base async repository keyed by TId; every method goes through UseSecurity, which can be switched
 /// on or off.
 /// </summary>

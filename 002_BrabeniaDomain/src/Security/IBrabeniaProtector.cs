@@ -16,3 +16,24 @@ public interface IBrabeniaProtector
     string Unprotect(string protectedData);
     byte[] Unprotect(byte[] protectedData);
 }
+
+/// <summary>
+/// The protector registered with a transient lifetime.
+/// </summary>
+public interface IBrabeniaProtectorTransient : IBrabeniaProtector
+{
+}
+
+/// <summary>
+/// The protector registered with a scoped lifetime.
+/// </summary>
+public interface IBrabeniaProtectorScoped : IBrabeniaProtector
+{
+}
+
+/// <summary>
+/// The protector registered with a singleton lifetime.
+/// </summary>
+public interface IBrabeniaProtectorSingleton : IBrabeniaProtector
+{
+}

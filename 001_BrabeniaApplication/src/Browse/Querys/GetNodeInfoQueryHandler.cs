@@ -1,6 +1,5 @@
 using AutoMapper;
 using MediatR;
-using Brabenia.Application.Assemble.Queries;
 using Brabenia.Application.Common.Services.Data;
 using Brabenia.Domain.Entities;
 using Brabenia.WebUI.Shared.Common;

@@ -1,7 +1,6 @@
 using System.Linq;
-using Brabenia.Domain.Common.ActionInfoInstructions;
+using static Brabenia.Domain.Common.ActionInfoInstructions;
 using Brabenia.Domain.Common.Extensions;
-using Brabenia.Domain.Common.Utils;
 using Brabenia.Domain.Entities;
 using Brabenia.Domain.Repositories;
 
@@ -163,7 +162,7 @@ public class TypeControlsFactory
     {
         var actionTypeKey = _ATK_ATTRDISPLAY_TEXT;
         var actionInfoKey = _AIK_TEXT_DEFAULT;
-        var dataType = ControlStyle.Decimal;
+        var dataType = ControlStyle.Numeric;
 
         return BuildControl(ad, dataType, actionInfoKey, actionTypeKey, sequence, xPath, mandatory);
     }
@@ -172,7 +171,7 @@ public class TypeControlsFactory
     {
         var actionTypeKey = _ATK_ATTRDISPLAY_TEXT;
         var actionInfoKey = "FILEUPLOAD_DEFAULT";
-        var dataType = ControlStyle.FileUpload;
+        var dataType = ControlStyle.File;
 
         return BuildControl(ad, dataType, actionInfoKey, actionTypeKey, sequence, xPath, mandatory);
     }

@@ -26,7 +26,7 @@ internal class GetExperimentsQueryHandler: IRequestHandler<GetExperimentsQuery, 
         // Security is turned on before the fetch. The result is then filtered again by the user's
         // acids.
         _repository.UseSecurity = true;
-       var methods = await  _repository.GetItemsFilteredAsync("HOME", "SHORTCUTS");
+       var methods = await  _repository.GetItemsFilteredAsync("HOME", "SHORTCUTS", "/SYSTEM_ROOT");
        var methodsSecured = _currentUser.IntersecAcidSecurity(methods);
        var experiment = new ExperimentsVm();
        experiment.Methods = methodsSecured.Select(m => new MethodDto()

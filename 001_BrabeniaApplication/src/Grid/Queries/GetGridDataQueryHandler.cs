@@ -5,7 +5,6 @@ using Brabenia.Domain.Exceptions;
 using Brabenia.Domain.Grid;
 using Brabenia.Domain.Repositories; 
 using Brabenia.Domain.Services;
-using Brabenia.WebUI.Shared.Grid;
 
 
 namespace Brabenia.Application.Grid.Queries;

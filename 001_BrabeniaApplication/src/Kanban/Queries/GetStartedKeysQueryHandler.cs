@@ -35,7 +35,7 @@ public class GetStartedKeysQueryHandler : IRequestHandler<GetStartedKeysQuery, S
         var startedMethodsVm = new StartedMethodsVm();
         // Reads the EXECUTED_METHODS/EXECUTED_METHOD nodes of the item; each result's TargetOid is
         // joined to MvNodes to get the method key.
-        var xvalues = _brabeniaDbContext.mf_XPathNodesAny(oid, "/EXECUTED_METHODS/EXECUTED_METHOD","T","D");
+        var xvalues = _brabeniaDbContext.mf_XPathNodesAny(oid, "/EXECUTED_METHODS/EXECUTED_METHOD","T","D", true);
     
         var xvaluesData = from xp in xvalues
 

@@ -1,3 +1,4 @@
+using MediatR;
 using Brabenia.WebUI.Shared.LeftSideMenu;
 
 namespace Brabenia.Application.LeftSideMenu.Queries

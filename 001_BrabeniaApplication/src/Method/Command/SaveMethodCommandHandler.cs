@@ -49,7 +49,7 @@ public class SaveMethodCommandHandler : IRequestHandler<SaveMethodCommand, MWork
         {
             if(notificationUniqueKey != null)
             {
-                result.AddControlValueMessage(_coNotificationUniqueKey, notificationUniqueKey, nodeName:"NOTIFICATION");
+                result.AddControlValueMessage(_coNotificationUniqueKey, notificationUniqueKey, itemType: "NOTIFICATION");
             }
         }
     }

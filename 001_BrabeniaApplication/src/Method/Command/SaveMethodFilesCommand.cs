@@ -1,3 +1,4 @@
+using MediatR;
 using Microsoft.AspNetCore.Http;
 
 namespace Brabenia.Application.Method.Command

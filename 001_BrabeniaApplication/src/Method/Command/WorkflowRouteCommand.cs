@@ -1,3 +1,4 @@
+using MediatR;
 using Brabenia.Domain.Common;
 
 namespace Brabenia.Application.Method.Command

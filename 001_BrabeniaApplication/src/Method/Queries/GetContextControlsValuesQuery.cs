@@ -1,7 +1,6 @@
 using System.Runtime;
 using System.Xml.XPath;
 using MediatR;
-using Brabenia.Application.Common.Interfaces;
 using Brabenia.Domain.Entities;
 using Brabenia.WebUI.Shared;
 using Brabenia.WebUI.Shared.Common;

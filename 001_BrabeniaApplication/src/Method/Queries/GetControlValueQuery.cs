@@ -1,7 +1,6 @@
 using System.Xml.XPath;
 using LazyCache;
 using MediatR;
-using Brabenia.Application.Common.Interfaces;
 using Brabenia.WebUI.Shared;
 using Brabenia.WebUI.Shared.Common;
 using Brabenia.WebUI.Shared.Method;

@@ -87,7 +87,7 @@ public class GetMethodQueryHandler : IRequestHandler<GetMethodQuery, MethodVM>
       int nid;
       if(!Int32.TryParse(request.ContextIdentity.Split('_').LastOrDefault(), out nid) || !typeKey.IsUseful()) return new MethodVM();
 
-      var type = await _typeRepository.GetByKeyAsync(typeKey, sensitive:true,utc:true,loadAttributes:false);
+      var type = await _typeRepository.GetByKeyAsync(typeKey, includeAttributes: true);
       Application.Common.Factories.TypeControlsFactory tcf = new Application.Common.Factories.TypeControlsFactory(type,method.Display,_nodeRepository,nid);
       var tControlos = tcf.Build();
 
@@ -108,7 +108,7 @@ public class GetMethodQueryHandler : IRequestHandler<GetMethodQuery, MethodVM>
       await this.ValidateTaskInCurrentContext(section, identity, xpath);
 
       savebuttontext = method.Display.GetParameterValue("buttonsavetext", "Save");
-      bool thereareFileControl = method.Display.DisplayControls.Any(dc => dc.Type == Domain.Common.ActionInfoInstructions.ControlStyle.Upload);
+      bool thereareFileControl = method.Display.DisplayControls.Any(dc => dc.Type == Domain.Common.ActionInfoInstructions.ControlStyle.File);
       if (thereareFileControl)
       {
         maxSizeFile = await _featureRepository.GetFeatureValueAsync< int >(_coMaxSizeUploadFilesMb, maxSizeFile);

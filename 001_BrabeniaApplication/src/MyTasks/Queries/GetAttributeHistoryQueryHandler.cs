@@ -1,5 +1,4 @@
 using MediatR;
-using Brabenia.Domain.Common.Mappers;
 using Brabenia.Domain.Common.Workflow;
 using Brabenia.Domain.Repositories;
 using Brabenia.WebUI.Shared.Common;

@@ -1,8 +1,6 @@
 using AutoMapper;
 using MediatR;
-using Brabenia.Application.Common.Models;
 using Brabenia.Application.Common.Services.Data;
-using Brabenia.Application.Common.Mappings;
 using Brabenia.Application.Common.Services.Identity;
 using Brabenia.Domain.Entities;
 using Brabenia.Domain.Repositories;

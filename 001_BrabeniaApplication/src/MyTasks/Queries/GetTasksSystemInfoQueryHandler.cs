@@ -1,13 +1,9 @@
 using AutoMapper;
 using Microsoft.EntityFrameworkCore;
 using Brabenia.Application.Common.Exceptions;
-using Brabenia.Application.Common.Models.LightWizard;
 using Brabenia.Application.Common.Services.Data;
 using Brabenia.Domain.Entities;
 using Brabenia.WebUI.Shared.MyTasks;
-using Brabenia.WebUI.Shared.Security;
-using Brabenia.WebUI.Shared.Wizards.LightWizardM2;
-using Brabenia.WebUI.Shared.Wizards.Page;
 using MediatR;
 using System.Dynamic;
 using System.Text.Json;

@@ -7,7 +7,6 @@ using Brabenia.Domain.Common.Workflow;
 using MediatR;
 using Brabenia.Domain.Common;
 using Brabenia.Domain.Repositories;
-using Brabenia.WebUI.Shared.Extensions;
 using Brabenia.WebUI.Shared.Common;
 
 

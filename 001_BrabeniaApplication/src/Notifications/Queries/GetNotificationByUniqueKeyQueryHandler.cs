@@ -4,7 +4,7 @@ using Brabenia.Application.Common.Services.Data;
 using Brabenia.Application.Common.Services.Identity;
 using Brabenia.Domain.Entities;
 using Microsoft.EntityFrameworkCore;
-using SharedUI.Shared.Notifications;
+using Brabenia.WebUI.Shared.Notifications;
 using System;
 
 namespace Brabenia.Application.Notifications.Queries;

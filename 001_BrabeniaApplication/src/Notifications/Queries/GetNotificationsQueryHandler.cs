@@ -3,7 +3,6 @@ using Brabenia.Domain.Common;
 using Brabenia.Domain.Entities;
 using Brabenia.Domain.Repositories;
 using Brabenia.WebUI.Shared.Notifications;
-using SharedUI.Shared.Notifications;
 
 namespace Brabenia.Application.Notifications.Queries
 {

@@ -5,7 +5,6 @@ using Brabenia.Application.Common.Services.Identity;
 using Brabenia.Domain.Entities;
 using Brabenia.WebUI.Shared.Common;
 using Brabenia.WebUI.Shared.Common.Models;
-using Brabenia.WebUI.Shared.Context;
 using Brabenia.WebUI.Shared.Views;
 using Microsoft.EntityFrameworkCore;
 

@@ -6,7 +6,6 @@ using Brabenia.Domain.Entities;
 using Brabenia.Domain.Repositories;
 using Brabenia.WebUI.Shared.Common;
 using Brabenia.WebUI.Shared.Common.Models;
-using Brabenia.WebUI.Shared.Context;
 using Brabenia.WebUI.Shared.Views;
 using Microsoft.EntityFrameworkCore;
 

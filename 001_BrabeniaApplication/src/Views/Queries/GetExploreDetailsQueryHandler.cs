@@ -6,7 +6,6 @@ using Brabenia.Domain.Services;
 using Brabenia.WebUI.Shared.Views;
 using AutoMapper;
 using MediatR;
-using Brabenia.Domain.Common.Exceptions;
 using Brabenia.Domain.Entities;
 using Brabenia.Domain.Models;
 using Brabenia.WebUI.Shared.Common;

@@ -3,8 +3,6 @@ using AutoMapper.QueryableExtensions;
 using LazyCache;
 using MediatR;
 using Microsoft.AspNetCore.Http;
-using Brabenia.Domain.FModels;
-using Brabenia.Domain.FServices;
 using Brabenia.WebUI.Shared.Views;
 
 namespace Brabenia.Application.Views.Queries;

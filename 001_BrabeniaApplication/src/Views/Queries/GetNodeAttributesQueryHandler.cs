@@ -2,7 +2,6 @@ using System;
 using Brabenia.Application.Common.Services.Data;
 using Brabenia.Application.Common.Services.Identity;
 using MediatR;
-using Brabenia.Domain.Common.Exceptions;
 using Brabenia.WebUI.Shared.Common;
 using Brabenia.WebUI.Shared.Views;
 using AutoMapper;

@@ -2,8 +2,6 @@ using AutoMapper;
 using AutoMapper.QueryableExtensions;
 using LazyCache;
 using MediatR;
-using Brabenia.Domain.FModels;
-using Brabenia.Domain.FServices;
 using Microsoft.AspNetCore.Http.Features;
 using Brabenia.WebUI.Shared.Views;
 

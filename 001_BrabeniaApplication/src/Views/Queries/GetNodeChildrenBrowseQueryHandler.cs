@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Brabenia.Application.Common.Services.Data;
 using Brabenia.Application.Common.Services.Identity;
 using MediatR;
-using Brabenia.Domain.Common.Exceptions;
 using Brabenia.Domain.Entities;
 using Brabenia.Domain.Repositories;
 using Brabenia.WebUI.Shared.Nodes;

@@ -3,10 +3,7 @@ using AutoMapper;
 
 using LazyCache;
 using MediatR;
-using Brabenia.Domain.FModels;
-using Brabenia.Domain.FServices;
 using Brabenia.WebUI.Shared.Views;
-using TrusteeUser = Brabenia.Domain.FModels.TrusteeUser;
 
 namespace Brabenia.Application.Views.Queries;
 

@@ -1,5 +1,4 @@
 using Brabenia.Domain.Common.Extensions;
-using Brabenia.Domain.Constants;
 using Brabenia.Domain.Entities;
 using System;
 

@@ -1,5 +1,3 @@
-using Brabenia.Domain.Common.Grid;
-using Brabenia.Domain.DataAccess;
 using Brabenia.Domain.Entities;
 using Brabenia.Domain.Grid;
 using System;

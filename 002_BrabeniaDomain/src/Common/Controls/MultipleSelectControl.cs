@@ -1,6 +1,5 @@
 using Brabenia.Domain.Common.Extensions;
 using Brabenia.Domain.Configuration.Catalog;
-using Brabenia.Domain.Configuration.Controls;
 using Brabenia.Domain.Entities;
 using System.Linq;
 

@@ -1,7 +1,6 @@
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
-using Brabenia.Domain.Common.Extensions.Abstracts;
 
 namespace Brabenia.Domain.Common.Extensions;
 
@@ -163,6 +162,103 @@ public static class FreeTextExtensions
     public static string ToFreeTextExpression(this string text, bool removeAnyNonWordCharBetweenSpaces = true)
     {
         return ConvertToFreeTextQuery(text, removeAnyNonWordCharBetweenSpaces);
+    }
+
+    /// <summary>Converts the text to a freetext expression, optionally taking every word literally.</summary>
+    /// <param name="text">The text.</param>
+    /// <param name="literal">
+    /// if set to <c>true</c> every word is a quoted literal term: quotes, wildcards and parentheses are
+    /// dropped, operator words (AND, OR, NEAR) are searched as words, and the terms are joined with the
+    /// default operator. Text with no word gives an empty expression instead of an error.
+    /// If <c>false</c> the text is parsed as a freetext query (see <see cref="ConvertToFreeTextQuery"/>).
+    /// </param>
+    /// <param name="removeAnyNonWordCharBetweenSpaces">
+    /// if set to <c>true</c> any non word char between spaces is turned into a space first.
+    /// </param>
+    /// <returns>The freetext expression, e.g. <c>"red" NEAR "car"</c> for <c>red car*</c>.</returns>
+    public static string ToFreeTextExpression(this string text, bool literal, bool removeAnyNonWordCharBetweenSpaces = true)
+    {
+        if (!literal)
+            return ConvertToFreeTextQuery(text, removeAnyNonWordCharBetweenSpaces);
+
+        if (!text.IsUseful())
+            return string.Empty;
+
+        if (removeAnyNonWordCharBetweenSpaces)
+            text = _regexNonWordCharBetweenSpaces.Replace(text, _coSpace);
+
+        var terms = _regexSpace.Split(text)
+            .Select(word => word.Replace("\"", string.Empty).Replace("*", string.Empty)
+                .Replace("(", string.Empty).Replace(")", string.Empty))
+            .Where(word => word.IsUseful())
+            .Select(word => word.ToQuotedString(true));
+
+        return string.Join($" {_ALPHA_DEFAULT_OPERATOR} ", terms);
+    }
+
+    /// <summary> Converts a search token to a pattern for the LIKE operator.</summary>
+    /// <param name="searchToken">The search token.</param>
+    /// <param name="startsWith">if set to <c>true</c> the pattern starts with a wildcard, so any text may come before the token.</param>
+    /// <param name="endsWith">if set to <c>true</c> the pattern ends with a wildcard, so any text may come after the token.</param>
+    /// <param name="allowMultipleWhitespaces">
+    /// if set to <c>true</c> each run of whitespace between words becomes a wildcard, so the words match with
+    /// any text (or any number of spaces) between them; otherwise each run becomes one space.
+    /// </param>
+    /// <param name="allowMultipleCharachter">
+    /// if set to <c>true</c> the wildcards typed by the user are honoured: <c>*</c> stands for any run of
+    /// characters (%) and <c>?</c> for one character (_); otherwise they are searched literally.
+    /// </param>
+    /// <param name="escape">
+    /// The escape character written before the LIKE special characters (%, _ and the escape itself) that come
+    /// from the text; the query must name it (<c>LIKE @p ESCAPE '\'</c>).
+    /// </param>
+    /// <returns>The LIKE pattern, e.g. <c>%red%car%</c>; the same token when it is not useful.</returns>
+    public static string ToFreeTextLikeToken(this string searchToken, bool startsWith, bool endsWith,
+        bool allowMultipleWhitespaces, bool allowMultipleCharachter, char escape = '\\')
+    {
+        if (!searchToken.IsUseful())
+            return searchToken;
+
+        const char anyChars = '%';
+        const char oneChar = '_';
+
+        var sb = new StringBuilder();
+        if (startsWith)
+            sb.Append(anyChars);
+
+        var inWhitespace = false;
+        foreach (var chr in searchToken.Trim())
+        {
+            if (char.IsWhiteSpace(chr))
+            {
+                if (!inWhitespace)
+                    sb.Append(allowMultipleWhitespaces ? anyChars : ' ');
+                inWhitespace = true;
+                continue;
+            }
+
+            inWhitespace = false;
+            if (allowMultipleCharachter && chr == '*')
+                sb.Append(anyChars);
+            else if (allowMultipleCharachter && chr == '?')
+                sb.Append(oneChar);
+            else if (chr == anyChars || chr == oneChar || chr == escape)
+                sb.Append(escape).Append(chr);
+            else
+                sb.Append(chr);
+        }
+
+        if (endsWith)
+            sb.Append(anyChars);
+
+        // Adjacent wildcards mean the same as one (escaped ones are kept as they are).
+        var pattern = sb.ToString();
+        var escapedAnyChars = new string(new[] { escape, anyChars });
+        var placeholder = "\u0001";
+        pattern = pattern.Replace(escapedAnyChars, placeholder);
+        while (pattern.Contains("%%"))
+            pattern = pattern.Replace("%%", "%");
+        return pattern.Replace(placeholder, escapedAnyChars);
     }
 
     /// <summary>

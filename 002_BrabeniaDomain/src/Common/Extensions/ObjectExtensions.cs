@@ -146,7 +146,7 @@ public static class ObjectExtensions
     }
 
     public static string GetValueStringFormatted(
-        object value,
+        this object value,
         string dataType,
         bool useThousandsSeparator = true,
         int? customDecimalPlaces = null,

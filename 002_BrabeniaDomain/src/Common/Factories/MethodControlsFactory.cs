@@ -1,7 +1,6 @@
 using Brabenia.Domain.Common.Controls;
 using Brabenia.Domain.Common.Extensions;
 using Brabenia.Domain.Entities;
-using Brabenia.Domain.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,9 +1,6 @@
-using Brabenia.Domain.Common.Configuration;
 using Brabenia.Domain.Common.Extensions;
 using Brabenia.Domain.Configuration;
 using Brabenia.Domain.Configuration.Xml;
-using Brabenia.Domain.Serialization;
-using Brabenia.Domain.Text;
 using System;
 using System.Xml.Serialization;
 

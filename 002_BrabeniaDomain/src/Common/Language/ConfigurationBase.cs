@@ -1,6 +1,5 @@
 using Ardalis.GuardClauses;
 using Brabenia.Domain.Cache;
-using Brabenia.Domain.Common.Configuration;
 using Brabenia.Domain.Common.Extensions;
 using Brabenia.Domain.Configuration;
 using Brabenia.Domain.Configuration.Xml;

@@ -1,5 +1,4 @@
 using Brabenia.Domain.Cache;
-using Brabenia.Domain.Common.Configuration;
 using Brabenia.Domain.Common.Extensions;
 using Brabenia.Domain.Configuration;
 using Brabenia.Domain.Configuration.Xml;

@@ -1,4 +1,3 @@
-using Brabenia.Domain.Configuration.Interfaces;
 
 namespace Brabenia.Domain.Configuration.Xml;
 

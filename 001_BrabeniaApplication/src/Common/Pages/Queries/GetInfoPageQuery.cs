@@ -1,4 +1,3 @@
-using Brabenia.Application.Common.Interfaces;
 using Brabenia.WebUI.Shared.Common.Models;
 using MediatR;
 

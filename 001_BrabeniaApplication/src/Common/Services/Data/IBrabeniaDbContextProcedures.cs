@@ -1,4 +1,3 @@
-using Brabenia.Domain.Interfaces;
 using System;
 using System.Data.Common;
 using System.Collections.Generic;

@@ -1,0 +1,8 @@
+namespace Brabenia.WebUI.Shared.WeatherForecasts;
+
+/// <summary>
+/// A weather forecast.
+/// </summary>
+public class WeatherForecast
+{
+}
