@@ -1,7 +1,9 @@
 using System.Net;
 using System.Text.Json;
+using Brabenia.Application.Common.Services.Data;
 using Brabenia.Domain.Cache;
 using LazyCache;
+using MediatR;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Brabenia.Tests;
@@ -48,10 +50,15 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J3_J4_system_info_queries_return_their_titles()
+    public async Task J3_GetTasksSystemInfoQuery_returns_the_my_tasks_title()
     {
         var tasks = await _factory.SendAsync("GetTasksSystemInfoQuery");
         Assert.StartsWith("My Tasks", tasks.GetProperty("tasksInfo").GetProperty("title").GetString());
+    }
+
+    [Fact]
+    public async Task J4_GetWelcomeSystemInfoQuery_returns_the_welcome_title()
+    {
         var welcome = await _factory.SendAsync("GetWelcomeSystemInfoQuery");
         Assert.StartsWith("Welcome to", welcome.GetProperty("welcomeInfo").GetProperty("title").GetString());
     }
@@ -64,41 +71,79 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J6_J7_cache_info_reports_entries_and_cache_clear_empties_it()
+    public async Task J6_CacheInfoQuery_counts_the_cache_entries_by_key_type()
     {
         var cache = _factory.Services.GetRequiredService<IAppCache>();
-        cache.Add("TestEntry:1", "one");
-        cache.Add("TestEntry:2", "two");
+        cache.Add("InfoEntry:1", "one");
+        cache.Add("InfoEntry:2", "two");
 
         var info = await _factory.SendAsync("CacheInfoQuery");
-        var entry = info.EnumerateArray().Single(i => i.GetProperty("keyType").GetString() == "TestEntry");
+        var entry = info.EnumerateArray().Single(i => i.GetProperty("keyType").GetString() == "InfoEntry");
         Assert.Equal(2, entry.GetProperty("count").GetInt32());
-
-        Assert.True((await _factory.SendAsync("CacheClearCommand")).GetBoolean());
-        Assert.DoesNotContain(cache.GetCacheEntries(), e => e.Key.ToString().StartsWith("TestEntry"));
     }
 
     [Fact]
-    public async Task J8_to_J13_roles_are_created_listed_updated_given_permissions_and_deleted()
+    public async Task J7_CacheClearCommand_empties_the_cache()
     {
-        await _factory.SendAsync("CreateRoleCommand", new { role = new { name = "Auditors", permissions = "None" } });
-        var role = (await _factory.SendAsync("GetRolesQuery")).GetProperty("roles").EnumerateArray()
-            .Single(r => r.GetProperty("name").GetString() == "Auditors");
-        string id = role.GetProperty("id").GetString();
+        var cache = _factory.Services.GetRequiredService<IAppCache>();
+        cache.Add("ClearEntry:1", "one");
 
-        await _factory.SendAsync("UpdateRoleCommand", new { role = new { id, name = "Reviewers", permissions = "None" } });
-        var permission = (await _factory.SendAsync("GetAccessControlQuery")).GetProperty("permissions")[0].GetString();
-        await _factory.SendAsync("UpdateAccessControlCommand", new { roleId = id, permissions = permission });
+        Assert.True((await _factory.SendAsync("CacheClearCommand")).GetBoolean());
+        Assert.DoesNotContain(cache.GetCacheEntries(), e => e.Key.ToString().StartsWith("ClearEntry"));
+    }
 
+    [Fact]
+    public async Task J8_GetAccessControlQuery_offers_every_permission_but_None_and_the_roles()
+    {
+        string id = await CreateRoleAsync("Readers");
         var access = await _factory.SendAsync("GetAccessControlQuery");
-        var updated = access.GetProperty("roles").EnumerateArray().Single(r => r.GetProperty("id").GetString() == id);
-        Assert.Equal("Reviewers", updated.GetProperty("name").GetString());
-        Assert.Equal(permission, updated.GetProperty("permissions").GetString());
+        Assert.NotEmpty(access.GetProperty("permissions").EnumerateArray());
         Assert.DoesNotContain("None", access.GetProperty("permissions").EnumerateArray().Select(p => p.GetString()));
+        Assert.Contains(access.GetProperty("roles").EnumerateArray(), r => r.GetProperty("id").GetString() == id);
+    }
 
+    [Fact]
+    public async Task J9_UpdateAccessControlCommand_saves_the_role_permissions()
+    {
+        string id = await CreateRoleAsync("Auditors");
+        string permission = (await _factory.SendAsync("GetAccessControlQuery")).GetProperty("permissions")[0].GetString();
+        await _factory.SendAsync("UpdateAccessControlCommand", new { roleId = id, permissions = permission });
+        Assert.Equal(permission, (await RoleAsync(id)).Value.GetProperty("permissions").GetString());
+    }
+
+    [Fact]
+    public async Task J10_J11_CreateRoleCommand_adds_a_role_that_GetRolesQuery_lists()
+    {
+        string id = await CreateRoleAsync("Writers");
+        Assert.Equal("Writers", (await RoleAsync(id)).Value.GetProperty("name").GetString());
+    }
+
+    [Fact]
+    public async Task J12_UpdateRoleCommand_renames_the_role()
+    {
+        string id = await CreateRoleAsync("Managers");
+        await _factory.SendAsync("UpdateRoleCommand", new { role = new { id, name = "Directors", permissions = "None" } });
+        Assert.Equal("Directors", (await RoleAsync(id)).Value.GetProperty("name").GetString());
+    }
+
+    [Fact]
+    public async Task J13_DeleteRoleCommand_removes_the_role()
+    {
+        string id = await CreateRoleAsync("Guests");
         await _factory.SendAsync("DeleteRoleCommand", new { roleId = id });
-        Assert.DoesNotContain((await _factory.SendAsync("GetRolesQuery")).GetProperty("roles").EnumerateArray(),
-            r => r.GetProperty("id").GetString() == id);
+        Assert.Null(await RoleAsync(id));
+    }
+
+    [Fact]
+    public void Every_request_with_a_handler_resolves_it_from_the_start()
+    {
+        using var scope = _factory.Services.CreateScope();
+        var handlers = typeof(IBrabeniaDbContext).Assembly.GetTypes()
+            .SelectMany(t => t.GetInterfaces().Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IRequestHandler<,>)));
+        foreach (var handler in handlers)
+        {
+            Assert.NotNull(scope.ServiceProvider.GetRequiredService(handler));
+        }
     }
 
     [Fact]
@@ -107,5 +152,24 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
         await _factory.SendAsync("CreateRoleCommand", new { role = new { name = "Editors" } });
         Assert.Equal(HttpStatusCode.BadRequest, (await _factory.PostAsync("CreateRoleCommand", new { role = new { name = "Editors" } })).StatusCode);
         Assert.Equal(HttpStatusCode.BadRequest, (await _factory.PostAsync("DeleteRoleCommand", new { roleId = "missing" })).StatusCode);
+    }
+
+    private async Task<string> CreateRoleAsync(string name)
+    {
+        await _factory.SendAsync("CreateRoleCommand", new { role = new { name, permissions = "None" } });
+        return (await _factory.SendAsync("GetRolesQuery")).GetProperty("roles").EnumerateArray()
+            .Single(r => r.GetProperty("name").GetString() == name).GetProperty("id").GetString();
+    }
+
+    private async Task<JsonElement?> RoleAsync(string id)
+    {
+        foreach (var role in (await _factory.SendAsync("GetRolesQuery")).GetProperty("roles").EnumerateArray())
+        {
+            if (role.GetProperty("id").GetString() == id)
+            {
+                return role;
+            }
+        }
+        return null;
     }
 }
