@@ -68,4 +68,13 @@ public class DomainRulesTests
         Assert.Equal(first, again);
         Assert.NotEqual(first, other);
     }
+
+    [Fact]
+    public void Time_zone_conversion_uses_the_named_zone_and_falls_back_to_utc()
+    {
+        var noon = new DateTime(2024, 1, 15, 12, 0, 0, DateTimeKind.Utc);
+
+        Assert.Equal(7, Brabenia.WebUI.Shared.Common.MMTimeZone.GetTimeZone(noon, "America/New_York").Hour);
+        Assert.Equal(12, Brabenia.WebUI.Shared.Common.MMTimeZone.GetTimeZone(noon, "No/Such_Zone").Hour);
+    }
 }
