@@ -6,6 +6,7 @@ using System.Security.Claims;
 using System.Text.Encodings.Web;
 using Brabenia.Domain.Common.Identity;
 using Brabenia.Domain.Repositories;
+using Brabenia.Infrastructure.Data;
 using Microsoft.AspNetCore.Authentication;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
@@ -16,7 +17,6 @@ public class HeaderSignInHandler : AuthenticationHandler<AuthenticationSchemeOpt
 {
     public const string SchemeName = "BrabeniaHeader";
     public const string HeaderName = "X-Brabenia-User";
-    public const string AdministratorsGroupKey = "GROUP_ADMINISTRATORS";
 
     private readonly IUserPublicRepository _users;
 
@@ -50,7 +50,7 @@ public class HeaderSignInHandler : AuthenticationHandler<AuthenticationSchemeOpt
             new(BrabeniaClaimTypes.Oid, user.Oid.ToString()),
             new(BrabeniaClaimTypes.SessionKey, sessionKey),
             new(BrabeniaClaimTypes.Acids, await _users.GetUserAccessControlsString(user.Oid)),
-            new(BrabeniaClaimTypes.IsAdmin, groups.Contains(AdministratorsGroupKey).ToString())
+            new(BrabeniaClaimTypes.IsAdmin, groups.Contains(BrabeniaDbInitialiser.AdministratorsGroupKey).ToString())
         };
         claims.AddRange(groups.Select(group => new Claim(ClaimTypes.Role, group)));
 

@@ -79,6 +79,9 @@ public partial class BrabeniaDbContext
     public IQueryable<mf_GetAccessControlsFromUserIDConfigResult> mf_GetAccessControlsFromUserIDConfig(int? UserID, string PermissionKey = "READ")
         => throw new NotSupportedException();
 
+    public IQueryable<mf_GetAccessControlsFromUserKeyResult> mf_GetAccessControlsFromUserKey(string UserKey, string PermissionKey = "READ")
+        => throw new NotSupportedException();
+
     public IQueryable<mf_GetAncestorByTypeKeyResult> mf_GetAncestorByTypeKey(int? StartNodeOid, string TypeKey)
         => throw new NotSupportedException();
 

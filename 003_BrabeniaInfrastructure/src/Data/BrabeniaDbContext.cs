@@ -303,11 +303,4 @@ public partial class BrabeniaDbContext : DbContext, IBrabeniaDbContext, IApplica
             .Distinct()
             .Select(oid => new mf_GetAccessControlsFromUserIDResult { AccessControlID = oid });
     }
-
-    public IQueryable<mf_GetAccessControlsFromUserKeyResult> mf_GetAccessControlsFromUserKey(string UserKey, string PermissionKey = "READ")
-    {
-        var userOid = SsNodes.Where(n => n.SmartKey == UserKey).Select(n => n.Oid).FirstOrDefault();
-        return mf_GetAccessControlsFromUserID(userOid, PermissionKey)
-            .Select(r => new mf_GetAccessControlsFromUserKeyResult { AccessControlID = r.AccessControlID });
-    }
 }

@@ -1,5 +1,6 @@
 using Brabenia.Application.Common.Exceptions;
 using Brabenia.Application.Common.Services.Identity;
+using Brabenia.Domain.Common;
 using Brabenia.Infrastructure.Data;
 using Brabenia.WebUI.Shared.AccessControl;
 using Brabenia.WebUI.Shared.Authorization;
@@ -26,7 +27,7 @@ public class IdentityService : IIdentityService
 
     public async Task<string> GetUserNameAsync(string userId)
     {
-        return await _context.SsNodes.Where(n => n.SmartKey == userId && n.Type.Key == "USER_PUBLIC")
+        return await _context.SsNodes.Where(n => n.SmartKey == userId && n.Type.Key == nameof(Definitions.TypeKey.USER_PUBLIC))
             .Select(n => n.Name).FirstOrDefaultAsync();
     }
 

@@ -1,4 +1,5 @@
 using System.Security.Principal;
+using Brabenia.Domain.Common;
 using Brabenia.Domain.Entities;
 using Brabenia.Domain.Repositories;
 using Brabenia.Infrastructure.Data;
@@ -13,7 +14,7 @@ namespace Brabenia.Infrastructure.Repositories;
 /// </summary>
 public class UserPublicRepository : RepositoryAsync<MNode>, IUserPublicRepository
 {
-    private const string UserTypeKey = "USER_PUBLIC";
+    private const string UserTypeKey = nameof(Definitions.TypeKey.USER_PUBLIC);
 
     public UserPublicRepository(BrabeniaDbContext context, IAppCache appCache) : base(context, appCache)
     {
@@ -119,7 +120,7 @@ public class UserPublicRepository : RepositoryAsync<MNode>, IUserPublicRepositor
 
     public Task<List<string>> GetUserGroupKeysAsync(string userSmartKey, CancellationToken cancellationToken = default)
         => _context.SsNestings.Where(n => n.Active == 1 && n.ChildNode.SmartKey == userSmartKey
-                && n.ChildNode.Type.Key == UserTypeKey && n.ParentNode.Type.Key == "GROUP")
+                && n.ChildNode.Type.Key == UserTypeKey && n.ParentNode.Type.Key == nameof(Definitions.TypeKey.GROUP))
             .Select(n => n.ParentNode.SmartKey).Distinct().ToListAsync(cancellationToken);
 
     public Task ActivateUserAsync(int brabeniaUserOid, bool active = true, CancellationToken cancellationToken = default)
