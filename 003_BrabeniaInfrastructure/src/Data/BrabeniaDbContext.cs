@@ -280,7 +280,7 @@ public partial class BrabeniaDbContext : DbContext, IBrabeniaDbContext, IApplica
         }
     }
 
-    public static string ToSnakeCase(string name) =>
+    private static string ToSnakeCase(string name) =>
         string.Concat(name.Select((c, i) => i > 0 && char.IsUpper(c) ? "_" + char.ToLowerInvariant(c) : char.ToLowerInvariant(c).ToString()));
 
     public int GetCurrentUserOid() => _currentUser.Oid ?? 0;
