@@ -49,4 +49,65 @@ public class BrabeniaFactory : WebApplicationFactory<Program>
         using var scope = Services.CreateScope();
         return await scope.ServiceProvider.GetRequiredService<BrabeniaDbContext>().Database.ExecuteSqlRawAsync(sql, parameters);
     }
+
+    public async Task<int> ScalarAsync(string sql, params object[] parameters)
+    {
+        using var scope = Services.CreateScope();
+        return await scope.ServiceProvider.GetRequiredService<BrabeniaDbContext>().Database.SqlQueryRaw<int>(sql, parameters).SingleAsync();
+    }
+
+    /// <summary>
+    /// Adds a node of the type (added first when there is none), under the parent through an active
+    /// nesting when one is given.
+    /// </summary>
+    public async Task<int> NodeAsync(string typeKey, string smartKey, string name, int parentOid = 0, int acid = 2)
+    {
+        await SqlAsync("INSERT INTO ss_types (ClassOid, Key, Name, Active, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
+            "SELECT 0, {0}, {0}, 1, datetime('now'), 0, datetime('now'), 0 WHERE NOT EXISTS (SELECT 1 FROM ss_types WHERE Key = {0})", typeKey);
+        await SqlAsync("INSERT INTO ss_nodes (SmartKey, TypeOid, Name, Active, Acid, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
+            "SELECT {0}, Oid, {1}, 1, {2}, datetime('now'), 0, datetime('now'), 0 FROM ss_types WHERE Key = {3}", smartKey, name, acid, typeKey);
+        int oid = await ScalarAsync("SELECT max(Oid) AS Value FROM ss_nodes");
+        if (parentOid > 0)
+        {
+            await SqlAsync("INSERT INTO ss_nestings (NestingDefinitionOid, ParentNodeOid, ChildNodeOid, Active, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
+                "VALUES (0, {0}, {1}, 1, datetime('now'), 0, datetime('now'), 0)", parentOid, oid);
+        }
+        return oid;
+    }
+
+    /// <summary>
+    /// The attribute definition of the key, added with the data type when there is none.
+    /// </summary>
+    public async Task<int> DefinitionAsync(string key, string dataType = "TEXT")
+    {
+        await SqlAsync("INSERT INTO ss_attribute_definitions (DataTypeKey, Key, Name, Active, OnNode, Searchable, Sequence, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
+            "SELECT {0}, {1}, {1}, 1, 0, 1, 0, datetime('now'), 0, datetime('now'), 0 WHERE NOT EXISTS (SELECT 1 FROM ss_attribute_definitions WHERE Key = {1})", dataType, key);
+        return await ScalarAsync("SELECT Oid AS Value FROM ss_attribute_definitions WHERE Key = {0}", key);
+    }
+
+    /// <summary>
+    /// Stores the current value of the node's attribute, in TxtValue for the long data types.
+    /// </summary>
+    public async Task AttributeAsync(int nodeOid, string key, string value, string dataType = "TEXT")
+    {
+        int definition = await DefinitionAsync(key, dataType);
+        string column = dataType is "LARGETEXT" or "FILE" or "HTML" or "XML" or "CUSTOMCODE" ? "TxtValue" : "Value";
+        await SqlAsync($"INSERT INTO ss_attributes (DefinitionOid, NodeOid, {column}, Encrypted, Active, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
+            "VALUES ({0}, {1}, {2}, 0, 1, datetime('now'), 0, datetime('now'), 0)", definition, nodeOid, value);
+    }
+
+    /// <summary>
+    /// Adds an access control whose READ is granted to the node (a user or a group).
+    /// </summary>
+    public async Task<int> GrantReadAsync(string acKey, int holderOid)
+    {
+        await SqlAsync("INSERT INTO ss_access_controls (Key, Description, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
+            "SELECT {0}, {0}, datetime('now'), 0, datetime('now'), 0 WHERE NOT EXISTS (SELECT 1 FROM ss_access_controls WHERE Key = {0})", acKey);
+        int acid = await ScalarAsync("SELECT Oid AS Value FROM ss_access_controls WHERE Key = {0}", acKey);
+        await SqlAsync("INSERT INTO ss_access_entries (NodeOid, PermissionOid, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
+            "SELECT {0}, Oid, datetime('now'), 0, datetime('now'), 0 FROM ss_permissions WHERE Key = 'READ'", holderOid);
+        await SqlAsync("INSERT INTO ss_access_control_access_entries (AccessControlOid, AccessEntryOid, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
+            "SELECT {0}, max(Oid), datetime('now'), 0, datetime('now'), 0 FROM ss_access_entries", acid);
+        return acid;
+    }
 }

@@ -130,9 +130,6 @@ public partial class BrabeniaDbContext
     public IQueryable<mf_XPathNodesResult> mf_XPathNodes(int? Oid, string XPath, string XPathKind, string XPathDirection, bool? OnlyLastLevel)
         => throw new NotSupportedException();
 
-    public IQueryable<mf_XPathNodesAnyResult> mf_XPathNodesAny(int? Oid, string XPath, string XPathKind, string XPathDirection, bool? LastLevelOnly)
-        => throw new NotSupportedException();
-
     public IQueryable<mf_XPathNodesAnyZigZagMultipleResult> mf_XPathNodesAnyZigZagMultiple(int? Oid, string XPathOne, string XPathTwo, string XPathOneKind, string XPathOneDirection, string XPathTwoKind, string XPathTwoDirection, bool? LastLevelOnly)
         => throw new NotSupportedException();
 
@@ -148,9 +145,6 @@ public partial class BrabeniaDbContext
     public IQueryable<mf_XPathNodesTypeDescendantResult> mf_XPathNodesTypeDescendant(int? RootOid, string XPath)
         => throw new NotSupportedException();
 
-    public Task<MNode> GetNodeByTypeSmartAsync(string typeKey, string smartKey, bool includeAttributes = false, CacheDuration duration = CacheDuration.Short, CancellationToken cancellationToken = default)
-        => throw new NotSupportedException();
-
     public Task<MNode> GetNodeByIdAsync(int nodeOid, bool includeAttributes = false, CancellationToken cancellationToken = default)
         => throw new NotSupportedException();
 
@@ -160,16 +154,7 @@ public partial class BrabeniaDbContext
     public Task<MvNode> GetNodeViewByIdAsync(int nodeOid, CancellationToken cancellationToken = default)
         => throw new NotSupportedException();
 
-    public IQueryable<MNode> PrepareXPathNodesUnsecure(int startNodeOid, string xPath, string xPathKind = "T", string xPathDirection = "D", bool lastLevelOnly = true, bool includeAttributes = false, bool includeMetadata = false)
-        => throw new NotSupportedException();
-
-    public IQueryable<MNode> PrepareXPathNodes(int startNodeOid, string xPath, string xPathKind = "T", string xPathDirection = "D", bool lastLevelOnly = true, bool includeAttributes = false, bool includeMetadata = false)
-        => throw new NotSupportedException();
-
     public IQueryable<mf_XPathNodesAnyResult> PrepareXPathAnySecure(int startNodeOid, string xPath, string xPathKind = "T", string xPathDirection = "D", bool lastLevelOnly = true, bool includeAttributes = false, bool includeMetadata = false)
-        => throw new NotSupportedException();
-
-    public Task<int?> InsertNodeSmartAsync(int? parentNodeOid, MNode node, string locationsXml = null, CancellationToken cancellationToken = default)
         => throw new NotSupportedException();
 
     public Task<int?> InsertNodeSmartAsync(int? parentNodeOid, string typeKey, string name, string smartKey = "", string attributesXml = null, string locationsXml = null, CancellationToken cancellationToken = default)
@@ -184,37 +169,19 @@ public partial class BrabeniaDbContext
     public Task<MAttributeDefinition> GetAttributeDefinitionAsync(string attributeKey, CancellationToken cancellationToken = default)
         => throw new NotSupportedException();
 
-    public Task<string> GetAttributeValueAsync(int nodeOid, string attributeKey, CancellationToken cancellationToken = default)
-        => throw new NotSupportedException();
-
     public Task<MClass> GetClassDefinitionAsync(string classKey, CancellationToken cancellationToken = default)
         => throw new NotSupportedException();
 
     public Task<MType> GetTypeDefinitionAsync(string typeKey, bool includeAttributes = true, bool includeKeywords = false, CancellationToken cancellationToken = default)
         => throw new NotSupportedException();
 
-    public Task<PageResultThereAreMore<MNode>> GetXPathNodesPageAsync(int startNodeOid, string xPath, string xPathKind = "T", string xPathDirection = "D", bool lastLevelOnly = true, int pageIndex = 0, int pageSize = 100, bool includeAtributes = false, bool includeMetadata = false, bool forceNoCache = false, CancellationToken cancellationToken = default)
-        => throw new NotSupportedException();
-
     public Task SaveNodeAttributesValueAsync(int nodeOid, string attributesXml, CancellationToken cancellationToken = default)
-        => throw new NotSupportedException();
-
-    public Task SaveNodeAttributesValueAsync(MNode node, CancellationToken cancellationToken = default)
         => throw new NotSupportedException();
 
     public Task SaveNodeAttributeValueAsync(int nodeOid, string attributeKey, object value, bool verifyValueDataType = true, string action = "set", CancellationToken cancellationToken = default)
         => throw new NotSupportedException();
 
-    public Task<int> FindXPathNodeAsync(int startNodeOid, string xPath, string xPathKind = "T", string xPathDirection = "D", CancellationToken cancellationToken = default)
-        => throw new NotSupportedException();
-
-    public Task<int> FindNodeByTypeSmartAsync(string typeKey, string smartKey, CancellationToken cancellationToken = default)
-        => throw new NotSupportedException();
-
     public Task<bool> ExistsXPathNodeAsync(int startNodeOid, string xPath, string xPathKind = "T", string xPathDirection = "D", CancellationToken cancellationToken = default)
-        => throw new NotSupportedException();
-
-    public Task<int> CountXPathNodesAsync(int startNodeOid, string xPath, string xPathKind = "T", string xPathDirection = "D", CancellationToken cancellationToken = default)
         => throw new NotSupportedException();
 
     public Task<T> GetAttributeValueAsync<T>(int nodeOid, string attributeKey, T defaultValue = default, CancellationToken cancellationToken = default)

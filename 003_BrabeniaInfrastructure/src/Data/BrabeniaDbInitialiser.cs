@@ -8,7 +8,7 @@ namespace Brabenia.Infrastructure.Data;
 
 /// <summary>
 /// Gives a new database its schema and the base data: the data types, the classes and types the
-/// code names, the permissions, access control 2, the system root with its attributes and one
+/// code names, the mv_ views, the permissions, access control 2, the system root with its attributes and one
 /// administrator user in the administrators group.
 /// </summary>
 public static class BrabeniaDbInitialiser
@@ -28,6 +28,10 @@ public static class BrabeniaDbInitialiser
         if (!await context.Database.EnsureCreatedAsync())
         {
             return;
+        }
+        using (var views = new StreamReader(typeof(BrabeniaDbInitialiser).Assembly.GetManifestResourceStream("Brabenia.Infrastructure.Data.Views.sql")))
+        {
+            await context.Database.ExecuteSqlRawAsync(await views.ReadToEndAsync());
         }
 
         DateTime now = DateTime.UtcNow;

@@ -3,6 +3,7 @@ using Brabenia.Domain.Entities;
 using Brabenia.Domain.Repositories;
 using Brabenia.Infrastructure.Data;
 using LazyCache;
+using Microsoft.EntityFrameworkCore;
 using System.Threading.Tasks;
 
 namespace Brabenia.Infrastructure.Repositories;
@@ -14,5 +15,5 @@ public class AccessControlRepository : RepositoryAsync<MAccessControl>, IAccessC
     }
 
     public Task<MAccessControl> GetByKeyAsync(string key)
-        => throw new NotSupportedException();
+        => _context.SsAccessControls.AsNoTracking().FirstOrDefaultAsync(a => a.Key == key);
 }

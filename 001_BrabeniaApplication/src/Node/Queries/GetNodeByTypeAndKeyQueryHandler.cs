@@ -22,7 +22,7 @@ namespace Brabenia.Application.Node.Queries
         {
             string type = request.type;
             string key = request.key;
-            var node = await _repository.GetByTypeSmartAsync(type, key);
+            var node = await _repository.GetByTypeSmartAsync(type, key, includeAttributes: true);
             node = node?.ApplySecurityIntersec(_currentUser.Acids, "READ");
 
             if (node == null)

@@ -23,7 +23,7 @@ namespace Brabenia.Application.Node.Queries
         {
             try
             {
-                var node = await _repository.GetNodeByIdAsync(oid);
+                var node = await _repository.GetNodeByIdAsync(oid, includeAttributes: true);
                 node = node?.ApplySecurityIntersec(_currentUser.Acids, "READ");
 
                 if (node == null)

@@ -31,7 +31,7 @@ public class GetNotificationByUniqueKeyQueryHandler : IRequestHandler<GetNotific
         {
             _context.UseSecurity = false;
 
-            var notification = await _context.GetNodeByTypeSmartAsync("NOTIFICATION", request.NotificationUniqueKey);
+            var notification = await _context.GetNodeByTypeSmartAsync("NOTIFICATION", request.NotificationUniqueKey, includeAttributes: true);
             if (notification is null)
             {
                 return null;

@@ -28,7 +28,7 @@ namespace Brabenia.Application.SearchGlobal.Queries
             _context.UseSecurity = false;
             // Reads at most 100 history entries under the current user's node; a missing user id
             // falls back to the default oid.
-            var searchSectionHistory = await _context.GetXPathNodesPageAsync(_currentUser.Oid.GetValueOrDefault(), "/SEARCH_HISTORY/SEARCH_SIMPLE", "T", "D", true, 0, 100);
+            var searchSectionHistory = await _context.GetXPathNodesPageAsync(_currentUser.Oid.GetValueOrDefault(), "/SEARCH_HISTORY/SEARCH_SIMPLE", "T", "D", true, 0, 100, includeAtributes: true);
 
             if (searchSectionHistory.CurrentPage.Count() > 0)
             {

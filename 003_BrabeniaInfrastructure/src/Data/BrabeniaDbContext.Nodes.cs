@@ -1,0 +1,181 @@
+using System.Linq.Expressions;
+using Brabenia.Domain.Cache;
+using Brabenia.Domain.Common;
+using Brabenia.Domain.Entities;
+using Microsoft.EntityFrameworkCore;
+
+namespace Brabenia.Infrastructure.Data;
+
+/// <summary>
+/// Nodes, their attributes and the XPath walker. An XPath such as /SEARCH_HISTORY/SEARCH_SIMPLE is
+/// a chain of type keys (kind "T") or class keys (kind "C") walked down active nestings from a start
+/// node, one level a step.
+/// </summary>
+public partial class BrabeniaDbContext
+{
+    /// <summary>
+    /// The access controls the current user holds READ for.
+    /// </summary>
+    public IQueryable<int> ReadableAcids() => mf_GetAccessControlsFromUserID(GetCurrentUserOid(), "READ").Select(a => a.AccessControlID);
+
+    /// <summary>
+    /// The nodes the current user may read, or all nodes when secure is off.
+    /// </summary>
+    public IQueryable<MNode> NodesSecured(bool secure)
+    {
+        var acids = ReadableAcids();
+        return secure ? SsNodes.Where(n => acids.Contains(n.Acid)) : SsNodes;
+    }
+
+    public IQueryable<mf_XPathNodesAnyResult> mf_XPathNodesAny(int? Oid, string XPath, string XPathKind, string XPathDirection, bool? LastLevelOnly)
+    {
+        IQueryable<int> parents = SsNodes.Where(n => n.Oid == Oid).Select(n => n.Oid);
+        IQueryable<mf_XPathNodesAnyResult> result = null;
+        string[] steps = (XPath ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries);
+        for (int i = 0; i < steps.Length; i++)
+        {
+            string step = steps[i];
+            int level = i + 1;
+            Expression<Func<MNesting, bool>> matches = XPathKind == "C"
+                ? n => n.ChildNode.Type.Class.Key == step
+                : n => n.ChildNode.Type.Key == step;
+            IQueryable<int> pivots = parents;
+            var nestings = SsNestings.Where(n => n.Active == 1 && pivots.Contains(n.ParentNodeOid)).Where(matches);
+            var rows = nestings.Select(n => new mf_XPathNodesAnyResult
+            {
+                Level = level, PivotOid = n.ParentNodeOid, TargetOid = n.ChildNodeOid, Name = n.ChildNode.Name,
+                ClassKey = n.ChildNode.Type.Class.Key, TypeKey = n.ChildNode.Type.Key, XPath = XPath, Kind = XPathKind, Direction = XPathDirection
+            });
+            result = result == null || LastLevelOnly != false ? rows : result.Concat(rows);
+            parents = nestings.Select(n => n.ChildNodeOid);
+        }
+        return result ?? SsNestings.Where(n => false).Select(n => new mf_XPathNodesAnyResult { TargetOid = n.ChildNodeOid });
+    }
+
+    public IQueryable<MNode> XPathNodes(bool secure, int startNodeOid, string xPath, string xPathKind, string xPathDirection,
+        bool lastLevelOnly, bool includeAttributes, bool includeMetadata)
+    {
+        var targets = mf_XPathNodesAny(startNodeOid, xPath, xPathKind, xPathDirection, lastLevelOnly).Select(x => x.TargetOid);
+        return Including(NodesSecured(secure).Where(n => targets.Contains(n.Oid)), includeAttributes, includeMetadata);
+    }
+
+    /// <summary>
+    /// Nodes come untracked with their type (and its class for the metadata), and with their current
+    /// attribute values and definitions when asked.
+    /// </summary>
+    public static IQueryable<MNode> Including(IQueryable<MNode> nodes, bool includeAttributes, bool includeMetadata = true)
+    {
+        nodes = includeMetadata ? nodes.Include(n => n.Type).ThenInclude(t => t.Class) : nodes.Include(n => n.Type);
+        return (includeAttributes
+            ? nodes.Include(n => n.Attributes.Where(a => a.Active == 1)).ThenInclude(a => a.AttributeDefinition)
+            : nodes).AsNoTracking();
+    }
+
+    public IQueryable<MNode> PrepareXPathNodesUnsecure(int startNodeOid, string xPath, string xPathKind = "T", string xPathDirection = "D", bool lastLevelOnly = true, bool includeAttributes = false, bool includeMetadata = false)
+        => XPathNodes(false, startNodeOid, xPath, xPathKind, xPathDirection, lastLevelOnly, includeAttributes, includeMetadata);
+
+    public IQueryable<MNode> PrepareXPathNodes(int startNodeOid, string xPath, string xPathKind = "T", string xPathDirection = "D", bool lastLevelOnly = true, bool includeAttributes = false, bool includeMetadata = false)
+        => XPathNodes(UseSecurity, startNodeOid, xPath, xPathKind, xPathDirection, lastLevelOnly, includeAttributes, includeMetadata);
+
+    public Task<int> FindXPathNodeAsync(int startNodeOid, string xPath, string xPathKind = "T", string xPathDirection = "D", CancellationToken cancellationToken = default)
+        => PrepareXPathNodes(startNodeOid, xPath, xPathKind, xPathDirection).OrderBy(n => n.Oid).Select(n => n.Oid).FirstOrDefaultAsync(cancellationToken);
+
+    public Task<int> CountXPathNodesAsync(int startNodeOid, string xPath, string xPathKind = "T", string xPathDirection = "D", CancellationToken cancellationToken = default)
+        => PrepareXPathNodes(startNodeOid, xPath, xPathKind, xPathDirection).CountAsync(cancellationToken);
+
+    public Task<PageResultThereAreMore<MNode>> GetXPathNodesPageAsync(int startNodeOid, string xPath, string xPathKind = "T", string xPathDirection = "D", bool lastLevelOnly = true, int pageIndex = 0, int pageSize = 100, bool includeAtributes = false, bool includeMetadata = false, bool forceNoCache = false, CancellationToken cancellationToken = default)
+        => PageAsync(PrepareXPathNodes(startNodeOid, xPath, xPathKind, xPathDirection, lastLevelOnly, includeAtributes, includeMetadata), pageIndex, pageSize, cancellationToken);
+
+    /// <summary>
+    /// One page of the nodes in oid order; one row more than the page is read to tell whether
+    /// another page follows.
+    /// </summary>
+    public static async Task<PageResultThereAreMore<MNode>> PageAsync(IQueryable<MNode> nodes, int pageIndex, int pageSize, CancellationToken cancellationToken)
+    {
+        var rows = await nodes.OrderBy(n => n.Oid).Skip(pageIndex * pageSize).Take(pageSize + 1).ToListAsync(cancellationToken);
+        return new PageResultThereAreMore<MNode>
+        {
+            CurrentPage = rows.Take(pageSize).ToList(), PageIndex = pageIndex, PageSize = pageSize, ThereAreMore = rows.Count > pageSize
+        };
+    }
+
+    public Task<MNode> GetNodeByTypeSmartAsync(string typeKey, string smartKey, bool includeAttributes = false, CacheDuration duration = CacheDuration.Short, CancellationToken cancellationToken = default)
+        => Including(NodesSecured(UseSecurity), includeAttributes).FirstOrDefaultAsync(n => n.Type.Key == typeKey && n.SmartKey == smartKey, cancellationToken);
+
+    public Task<int> FindNodeByTypeSmartAsync(string typeKey, string smartKey, CancellationToken cancellationToken = default)
+        => NodesSecured(UseSecurity).Where(n => n.Type.Key == typeKey && n.SmartKey == smartKey).Select(n => n.Oid).FirstOrDefaultAsync(cancellationToken);
+
+    public Task<string> GetAttributeValueAsync(int nodeOid, string attributeKey, CancellationToken cancellationToken = default)
+        => SsAttributes.Where(a => a.NodeOid == nodeOid && a.Active == 1 && a.AttributeDefinition.Key == attributeKey)
+            .Select(a => a.AttributeDefinition.DataTypeKey == "LARGETEXT" || a.AttributeDefinition.DataTypeKey == "FILE" || a.AttributeDefinition.DataTypeKey == "HTML"
+                || a.AttributeDefinition.DataTypeKey == "XML" || a.AttributeDefinition.DataTypeKey == "CUSTOMCODE" ? a.TxtValue : a.Value)
+            .FirstOrDefaultAsync(cancellationToken);
+
+    /// <summary>
+    /// Stores the node under its parent: its type found by key, its attributes by key, and an
+    /// active nesting. The node takes the new oid, and the parent's access control unless it has
+    /// its own.
+    /// </summary>
+    public async Task<int?> InsertNodeSmartAsync(int? parentNodeOid, MNode node, string locationsXml = null, CancellationToken cancellationToken = default)
+    {
+        var parent = await SsNodes.AsNoTracking().FirstOrDefaultAsync(n => n.Oid == parentNodeOid, cancellationToken);
+        var type = await SsTypes.AsNoTracking().FirstAsync(t => node.Type == null ? t.Oid == node.TypeOid : t.Key == node.Type.Key, cancellationToken);
+        DateTime now = DateTime.UtcNow;
+        int user = GetCurrentUserOid();
+        var stored = new MNode
+        {
+            TypeOid = type.Oid, SmartKey = node.SmartKey, Name = node.Name, Active = 1, Acid = node.Acid > 0 ? node.Acid : parent?.Acid ?? 2,
+            CreatedUtc = now, ModifiedUtc = now, AuthorOid = user, EditorOid = user
+        };
+        SsNodes.Add(stored);
+        if (parent != null)
+        {
+            int definition = await SsNestingDefinitions.Where(d => d.ParentTypeOid == parent.TypeOid && d.ChildTypeOid == type.Oid)
+                .Select(d => d.Oid).FirstOrDefaultAsync(cancellationToken);
+            SsNestings.Add(new MNesting
+            {
+                ParentNodeOid = parent.Oid, ChildNode = stored, NestingDefinitionOid = definition, Active = 1,
+                CreatedUtc = now, ModifiedUtc = now, AuthorOid = user, EditorOid = user
+            });
+        }
+        await SaveChangesAsync(cancellationToken);
+        await SaveAttributesAsync(stored.Oid, node.Attributes, now, cancellationToken);
+        node.Oid = stored.Oid;
+        return stored.Oid;
+    }
+
+    /// <summary>
+    /// Saves the node's name and smart key, and each of its attributes by key: a value that changed
+    /// closes the current one and becomes the current value, so the old one stays as history.
+    /// </summary>
+    public async Task SaveNodeAttributesValueAsync(MNode node, CancellationToken cancellationToken = default)
+    {
+        DateTime now = DateTime.UtcNow;
+        await SsNodes.Where(n => n.Oid == node.Oid).ExecuteUpdateAsync(s => s
+            .SetProperty(n => n.Name, node.Name).SetProperty(n => n.SmartKey, node.SmartKey)
+            .SetProperty(n => n.ModifiedUtc, now).SetProperty(n => n.EditorOid, GetCurrentUserOid()), cancellationToken);
+        await SaveAttributesAsync(node.Oid, node.Attributes, now, cancellationToken);
+    }
+
+    private async Task SaveAttributesAsync(int nodeOid, IEnumerable<MAttribute> attributes, DateTime now, CancellationToken cancellationToken)
+    {
+        int user = GetCurrentUserOid();
+        foreach (var attribute in attributes.Where(a => (a.Key ?? a.AttributeDefinition?.Key) != null))
+        {
+            string key = attribute.Key ?? attribute.AttributeDefinition.Key;
+            string value = attribute.GetValue();
+            var definition = await SsAttributeDefinitions.FirstAsync(d => d.Key == key, cancellationToken);
+            var current = await SsAttributes.Where(a => a.NodeOid == nodeOid && a.DefinitionOid == definition.Oid && a.Active == 1).ToListAsync(cancellationToken);
+            if (current.Count == 1 && current[0].GetValue() == value)
+            {
+                continue;
+            }
+            current.ForEach(a => { a.Active = 0; a.ModifiedUtc = now; a.EditorOid = user; });
+            var stored = new MAttribute { NodeOid = nodeOid, AttributeDefinition = definition, Active = 1, CreatedUtc = now, ModifiedUtc = now, AuthorOid = user, EditorOid = user };
+            stored.SetValue(value);
+            SsAttributes.Add(stored);
+        }
+        await SaveChangesAsync(cancellationToken);
+        ChangeTracker.Clear();
+    }
+}
