@@ -100,9 +100,6 @@ public partial class BrabeniaDbContext
     public IQueryable<mf_GetNodesContainsTextResult> mf_GetNodesContainsText(string SearchKeywords, int? SearchOn, string TypesKeys, string AttributesKeys, int? XPathRootOid, string XPath, string XPathKind, string XPathDirection, bool? SearchablesOnly)
         => throw new NotSupportedException();
 
-    public IQueryable<mf_GetOnNodeAttributesResult> mf_GetOnNodeAttributes(int? Oid, bool? IncludeExtendedUserInfo)
-        => throw new NotSupportedException();
-
     public IQueryable<mf_GetQueueHistoryFlatResult> mf_GetQueueHistoryFlat(int? NodeOid, int? Top)
         => throw new NotSupportedException();
 

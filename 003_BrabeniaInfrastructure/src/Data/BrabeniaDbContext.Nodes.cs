@@ -52,6 +52,23 @@ public partial class BrabeniaDbContext
         return result ?? SsNestings.Where(n => false).Select(n => new mf_XPathNodesAnyResult { TargetOid = n.ChildNodeOid });
     }
 
+    /// <summary>
+    /// The node's own properties (NODE_KEY, NODE_NAME, NODE_ID, NODE_ACID) and its current attribute
+    /// values; OnNode is "1" for the properties and the definitions kept on the node.
+    /// </summary>
+    public IQueryable<mf_GetOnNodeAttributesResult> mf_GetOnNodeAttributes(int? Oid, bool? IncludeExtendedUserInfo)
+    {
+        var node = SsNodes.Where(n => n.Oid == Oid);
+        return node.Select(n => new mf_GetOnNodeAttributesResult { Key = "NODE_KEY", Name = "Key", Type = "TEXT", OnNode = "1", Value = n.SmartKey, Sequence = 0 })
+            .Concat(node.Select(n => new mf_GetOnNodeAttributesResult { Key = "NODE_NAME", Name = "Name", Type = "TEXT", OnNode = "1", Value = n.Name, Sequence = 1 }))
+            .Concat(node.Select(n => new mf_GetOnNodeAttributesResult { Key = "NODE_ID", Name = "Id", Type = "INTEGER", OnNode = "1", Value = n.Oid.ToString(), Sequence = 2 }))
+            .Concat(node.Select(n => new mf_GetOnNodeAttributesResult { Key = "NODE_ACID", Name = "Access control", Type = "INTEGER", OnNode = "1", Value = n.Acid.ToString(), Sequence = 3 }))
+            .Concat(MvAttributesDefinitionsValues.Where(v => v.NodeOid == Oid && v.ActiveFull == 1 && v.ValueOid != null).Select(v => new mf_GetOnNodeAttributesResult
+            {
+                Key = v.Key, Name = v.Name, Type = v.DataType, OnNode = v.AdOnNode.ToString(), Value = v.ValueContent, Sequence = v.AdSequence
+            }));
+    }
+
     public IQueryable<MNode> XPathNodes(bool secure, int startNodeOid, string xPath, string xPathKind, string xPathDirection,
         bool lastLevelOnly, bool includeAttributes, bool includeMetadata)
     {
