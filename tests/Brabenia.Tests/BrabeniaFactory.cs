@@ -57,13 +57,13 @@ public class BrabeniaFactory : WebApplicationFactory<Program>
     }
 
     /// <summary>
-    /// Adds a node of the type (added first when there is none), under the parent through an active
+    /// Adds a node of the type (added first, of class NONE, when there is none), under the parent through an active
     /// nesting when one is given.
     /// </summary>
     public async Task<int> NodeAsync(string typeKey, string smartKey, string name, int parentOid = 0, int acid = 2)
     {
         await SqlAsync("INSERT INTO ss_types (ClassOid, Key, Name, Active, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
-            "SELECT 0, {0}, {0}, 1, datetime('now'), 0, datetime('now'), 0 WHERE NOT EXISTS (SELECT 1 FROM ss_types WHERE Key = {0})", typeKey);
+            "SELECT 42, {0}, {0}, 1, datetime('now'), 0, datetime('now'), 0 WHERE NOT EXISTS (SELECT 1 FROM ss_types WHERE Key = {0})", typeKey);
         await SqlAsync("INSERT INTO ss_nodes (SmartKey, TypeOid, Name, Active, Acid, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
             "SELECT {0}, Oid, {1}, 1, {2}, datetime('now'), 0, datetime('now'), 0 FROM ss_types WHERE Key = {3}", smartKey, name, acid, typeKey);
         int oid = await ScalarAsync("SELECT max(Oid) AS Value FROM ss_nodes");

@@ -1,4 +1,3 @@
-using System.Linq.Expressions;
 using Brabenia.Domain.Cache;
 using Brabenia.Domain.Common;
 using Brabenia.Domain.Entities;
@@ -8,7 +7,7 @@ namespace Brabenia.Infrastructure.Data;
 
 /// <summary>
 /// Nodes, their attributes and the XPath walker. An XPath such as /SEARCH_HISTORY/SEARCH_SIMPLE is
-/// a chain of type keys (kind "T") or class keys (kind "C") walked down active nestings from a start
+/// a chain of type keys (kind "T") or class keys (kind "C") walked along active nestings from a start
 /// node, one level a step.
 /// </summary>
 public partial class BrabeniaDbContext
@@ -27,27 +26,31 @@ public partial class BrabeniaDbContext
         return secure ? SsNodes.Where(n => acids.Contains(n.Acid)) : SsNodes;
     }
 
+    /// <summary>
+    /// Walks the steps down the active nestings from the node (direction "D"), or up them for
+    /// direction "A"; the pivot is the node a level was reached from.
+    /// </summary>
     public IQueryable<mf_XPathNodesAnyResult> mf_XPathNodesAny(int? Oid, string XPath, string XPathKind, string XPathDirection, bool? LastLevelOnly)
     {
-        IQueryable<int> parents = SsNodes.Where(n => n.Oid == Oid).Select(n => n.Oid);
+        var links = XPathDirection == "A"
+            ? SsNestings.Where(n => n.Active == 1).Select(n => new { From = n.ChildNodeOid, To = n.ParentNode })
+            : SsNestings.Where(n => n.Active == 1).Select(n => new { From = n.ParentNodeOid, To = n.ChildNode });
+        IQueryable<int> pivots = SsNodes.Where(n => n.Oid == Oid).Select(n => n.Oid);
         IQueryable<mf_XPathNodesAnyResult> result = null;
         string[] steps = (XPath ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries);
         for (int i = 0; i < steps.Length; i++)
         {
             string step = steps[i];
             int level = i + 1;
-            Expression<Func<MNesting, bool>> matches = XPathKind == "C"
-                ? n => n.ChildNode.Type.Class.Key == step
-                : n => n.ChildNode.Type.Key == step;
-            IQueryable<int> pivots = parents;
-            var nestings = SsNestings.Where(n => n.Active == 1 && pivots.Contains(n.ParentNodeOid)).Where(matches);
-            var rows = nestings.Select(n => new mf_XPathNodesAnyResult
+            var from = pivots;
+            var reached = links.Where(l => from.Contains(l.From) && (XPathKind == "C" ? l.To.Type.Class.Key == step : l.To.Type.Key == step));
+            var rows = reached.Select(l => new mf_XPathNodesAnyResult
             {
-                Level = level, PivotOid = n.ParentNodeOid, TargetOid = n.ChildNodeOid, Name = n.ChildNode.Name,
-                ClassKey = n.ChildNode.Type.Class.Key, TypeKey = n.ChildNode.Type.Key, XPath = XPath, Kind = XPathKind, Direction = XPathDirection
+                Level = level, PivotOid = l.From, TargetOid = l.To.Oid, Name = l.To.Name,
+                ClassKey = l.To.Type.Class.Key, TypeKey = l.To.Type.Key, XPath = XPath, Kind = XPathKind, Direction = XPathDirection
             });
             result = result == null || LastLevelOnly != false ? rows : result.Concat(rows);
-            parents = nestings.Select(n => n.ChildNodeOid);
+            pivots = reached.Select(l => l.To.Oid);
         }
         return result ?? SsNestings.Where(n => false).Select(n => new mf_XPathNodesAnyResult { TargetOid = n.ChildNodeOid });
     }

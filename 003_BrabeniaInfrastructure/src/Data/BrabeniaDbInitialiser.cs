@@ -43,11 +43,12 @@ public static class BrabeniaDbInitialiser
         {
             Oid = c.Value, Key = c.Key, Name = c.Key.ToProperName(), Active = 1, CreatedUtc = now, ModifiedUtc = now
         }));
-        // A type belongs to the class of the same key; public users are of class USER.
+        // A type belongs to the class of the same key, else to the class NONE; public users are of
+        // class USER.
         context.SsTypes.AddRange(Enum.GetValues<TypeKey>().Where(t => (int)t > 0).DistinctBy(t => (int)t).Select(t => new MType
         {
             Oid = (int)t, Key = t.ToString(), Name = t.ToString().ToProperName(), Active = 1, CreatedUtc = now, ModifiedUtc = now,
-            ClassOid = classes.GetValueOrDefault(t == TypeKey.USER_PUBLIC ? nameof(ClassKey.USER) : t.ToString())
+            ClassOid = classes.GetValueOrDefault(t == TypeKey.USER_PUBLIC ? nameof(ClassKey.USER) : t.ToString(), (int)ClassKey.NONE)
         }));
         context.SsPermissions.AddRange(Enum.GetValues<PermissionKey>().Where(p => p > PermissionKey.None).Select(p => new MPermission
         {
