@@ -35,8 +35,16 @@ app.MapPost("/api/{request}", async (string request, HttpContext http, ISender s
         return Results.NotFound();
     }
 
-    string body = await new StreamReader(http.Request.Body).ReadToEndAsync();
+    // Multipart form data binds its fields as the JSON body would, and its files by property name.
+    IFormCollection form = http.Request.HasFormContentType ? await http.Request.ReadFormAsync(http.RequestAborted) : null;
+    string body = form != null
+        ? JsonSerializer.Serialize(form.ToDictionary(f => f.Key, f => f.Value.ToString()))
+        : await new StreamReader(http.Request.Body).ReadToEndAsync();
     object command = JsonSerializer.Deserialize(string.IsNullOrWhiteSpace(body) ? "{}" : body, type, json);
+    foreach (var property in type.GetProperties().Where(p => p.PropertyType == typeof(IFormFile) && p.CanWrite))
+    {
+        property.SetValue(command, form?.Files.GetFile(property.Name));
+    }
     foreach (var property in type.GetProperties().Where(p => p.PropertyType == typeof(ClaimsPrincipal) && p.CanWrite))
     {
         property.SetValue(command, http.User);

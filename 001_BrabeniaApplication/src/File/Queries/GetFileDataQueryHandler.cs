@@ -18,7 +18,7 @@ namespace Brabenia.Application.File.Queries
         /// </summary>
         public async Task<FileValueInfo?> Handle(GetFileDataQuery request, CancellationToken cancellationToken)
         {
-            var node = await _nodeRepository.GetNodeByIdAsync(request.controlNodeOid);
+            var node = await _nodeRepository.GetNodeByIdAsync(request.controlNodeOid, includeAttributes: true);
 
             if(node != null)
             {

@@ -24,7 +24,7 @@ namespace Brabenia.Application.File.Queries
         /// </summary>
         public async Task<Stream> Handle(GetFileQuery request, CancellationToken cancellationToken = default)
         {
-            var node = await _nodeRepository.GetNodeByIdAsync(request.controlNodeOid);
+            var node = await _nodeRepository.GetNodeByIdAsync(request.controlNodeOid, includeAttributes: true);
             
             if (node != null)
             {
