@@ -3,6 +3,7 @@ using Brabenia.Domain.Entities;
 using Brabenia.Domain.Repositories;
 using Brabenia.Infrastructure.Data;
 using LazyCache;
+using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -14,6 +15,10 @@ public class CommentsRepository : RepositoryAsync<MNode>, ICommentsRepository
     {
     }
 
+    /// <summary>
+    /// The COMMENT nodes nested under the item, oldest first, with their current attributes and definitions.
+    /// </summary>
     public Task<List<MNode>> GetCommentsAsync(int contextoid)
-        => throw new NotSupportedException();
+        => _context.XPathNodes(UseSecurity, contextoid, "/COMMENT", "T", "D", true, includeAttributes: true, includeMetadata: false)
+            .OrderBy(n => n.CreatedUtc).ThenBy(n => n.Oid).ToListAsync();
 }

@@ -3,6 +3,7 @@ using Brabenia.Domain.Entities;
 using Brabenia.Domain.Repositories;
 using Brabenia.Infrastructure.Data;
 using LazyCache;
+using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -14,6 +15,19 @@ public class MyItemsRepository : RepositoryAsync<MNode>, IMyItemsRepository
     {
     }
 
+    /// <summary>
+    /// The active nodes the user authored and may read, last modified first.
+    /// </summary>
     public Task<List<MItem>> GetMyItemsAsync(int userOid)
-        => throw new NotSupportedException();
+    {
+        var acids = _context.ReadableAcids();
+        return _context.MvNodes.Where(n => n.AuthorOid == userOid && n.ActiveFull == 1 && acids.Contains(n.Acid))
+            .OrderByDescending(n => n.Modified).ThenByDescending(n => n.Oid)
+            .Select(n => new MItem
+            {
+                Oid = n.Oid, Key = n.Key, Name = n.Name, TypeKey = n.TypeKey, TypeName = n.TypeName, AccessControlOid = n.Acid,
+                Created = n.Created, Modified = n.Modified, AuthorOid = n.AuthorOid, AuthorName = n.AuthorName,
+                EditorOid = n.EditorOid, EditorName = n.EditorName
+            }).ToListAsync();
+    }
 }

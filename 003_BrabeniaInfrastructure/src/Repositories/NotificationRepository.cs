@@ -1,6 +1,7 @@
 using Brabenia.Domain.Entities;
 using Brabenia.Domain.Repositories;
 using Brabenia.Infrastructure.Data;
+using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -15,8 +16,21 @@ public class NotificationRepository : INotificationRepository
         _context = context;
     }
 
-    public Task<List<MNotification>> Get(string userKey)
-        => throw new NotSupportedException();
+    /// <summary>
+    /// The NOTIFICATION nodes in the VIRTUAL_INBOX of the USER_PUBLIC node of the key, newest first,
+    /// with TITLE, PATH, READ, NOTIFICATION_TYPE and METADATA read from their attributes.
+    /// </summary>
+    public async Task<List<MNotification>> Get(string userKey)
+    {
+        int userOid = await _context.SsNodes.Where(n => n.Type.Key == "USER_PUBLIC" && n.SmartKey == userKey).Select(n => n.Oid).FirstOrDefaultAsync();
+        var nodes = await _context.XPathNodes(false, userOid, "/VIRTUAL_INBOX/NOTIFICATION", "T", "D", true, includeAttributes: true, includeMetadata: false)
+            .OrderByDescending(n => n.CreatedUtc).ThenByDescending(n => n.Oid).ToListAsync();
+        return nodes.Select(n => new MNotification
+        {
+            Oid = n.Oid, Key = n.SmartKey, Name = n.Name, Title = n.GetAttributeValue("TITLE"), Path = n.GetAttributeValue("PATH"),
+            Read = n.GetAttributeValue<bool>("READ"), Type = n.GetAttributeValue("NOTIFICATION_TYPE"), Metadata = n.GetAttributeValue("METADATA")
+        }).ToList();
+    }
 
     public Task<string> Create(int? userOid, MNotification notification)
         => throw new NotSupportedException();
