@@ -97,3 +97,30 @@ LEFT JOIN ss_attribute_definitions ad ON ad.Oid = a.DefinitionOid
 LEFT JOIN ss_types_attribute_definitions tad ON tad.TypeOid = m.TypeOid AND tad.AttributeDefinitionOid = ad.Oid
 LEFT JOIN ss_nodes au ON au.Oid = a.AuthorOid
 LEFT JOIN ss_nodes ed ON ed.Oid = a.EditorOid;
+
+-- The path of items through the workflow queues: one row per nesting that holds an item in a queue
+-- (QUEUE_CONTAINER), current (NestingActive 1) or ended by a route (0), with the queue's step and
+-- workflow, the sender (the nesting's author) and the receiver (the queue's owner, the node under
+-- its VIRTUAL_INBOX).
+CREATE VIEW mv_queue_histories AS
+SELECT s.ChildNodeOid AS NodeOid, s.Oid AS NestingOid, q.Oid AS QueueOid, s.Active AS NestingActive,
+       w.Oid AS WorkflowOid, w.Name AS WorkflowName, w.SmartKey AS WorkflowKey, q.Name AS QueueName,
+       st.SmartKey AS StepKey, st.Oid AS StepOid, st.Name AS StepName,
+       fr.Name AS UserNameFrom, s.AuthorOid AS UserOidFrom, ow.Oid AS UserOidTo, ow.Name AS UserNameTo, s.CreatedUtc AS Created
+FROM ss_nestings s
+JOIN ss_nodes q ON q.Oid = s.ParentNodeOid
+JOIN ss_types qt ON qt.Oid = q.TypeOid AND qt."Key" = 'QUEUE_CONTAINER'
+JOIN ss_nodes i ON i.Oid = s.ChildNodeOid
+JOIN ss_types it ON it.Oid = i.TypeOid AND it."Key" <> 'VIRTUAL_INBOX'
+LEFT JOIN (SELECT sn.ChildNodeOid AS Child, p.Oid, p.SmartKey, p.Name FROM ss_nestings sn
+           JOIN ss_nodes p ON p.Oid = sn.ParentNodeOid JOIN ss_types pt ON pt.Oid = p.TypeOid AND pt."Key" = 'WORKFLOW_STEP'
+           WHERE sn.Active = 1) st ON st.Child = q.Oid
+LEFT JOIN (SELECT wn.ChildNodeOid AS Child, p.Oid, p.SmartKey, p.Name FROM ss_nestings wn
+           JOIN ss_nodes p ON p.Oid = wn.ParentNodeOid JOIN ss_types pt ON pt.Oid = p.TypeOid AND pt."Key" = 'WORKFLOW'
+           WHERE wn.Active = 1) w ON w.Child = st.Oid
+LEFT JOIN (SELECT bn.ParentNodeOid AS Queue, o.Oid, o.Name FROM ss_nestings bn
+           JOIN ss_nodes b ON b.Oid = bn.ChildNodeOid JOIN ss_types bt ON bt.Oid = b.TypeOid AND bt."Key" = 'VIRTUAL_INBOX'
+           JOIN ss_nestings obn ON obn.ParentNodeOid = b.Oid AND obn.Active = 1
+           JOIN ss_nodes o ON o.Oid = obn.ChildNodeOid
+           WHERE bn.Active = 1) ow ON ow.Queue = q.Oid
+LEFT JOIN ss_nodes fr ON fr.Oid = s.AuthorOid;

@@ -50,8 +50,17 @@ public class NodeRepository : RepositoryAsync<MNode>, INodeRepository
         => _context.MvAttributesDefinitionsValues.Where(v => v.NodeOid == nodeOid && v.ValueOid != null && (attributeKey == null || v.Key == attributeKey))
             .OrderByDescending(v => v.ValueOid).Take(top).ToListAsync(cancellationToken);
 
+    /// <summary>
+    /// The node's path through the workflow queues (mv_queue_histories), newest first.
+    /// </summary>
     public Task<List<mp_GetQueueHistoryFlatResult>> GetQueuesHistoryAsync(int nodeOid, int top = 100, CancellationToken cancellationToken = default)
-        => throw new NotSupportedException();
+        => _context.MvQueueHistories.Where(h => h.NodeOid == nodeOid).OrderByDescending(h => h.NestingOid).Take(top)
+            .Select(h => new mp_GetQueueHistoryFlatResult
+            {
+                NestingOid = h.NestingOid, QueueOid = h.QueueOid, NestingActive = h.NestingActive, WorkflowOid = h.WorkflowOid, WorkflowName = h.WorkflowName,
+                WorkflowKey = h.WorkflowKey, QueueName = h.QueueName, StepKey = h.StepKey, StepOid = h.StepOid, StepName = h.StepName,
+                UserNameFrom = h.UserNameFrom, UserOidFrom = h.UserOidFrom, UserOidTo = h.UserOidTo ?? 0, UserNameTo = h.UserNameTo, Created = h.Created
+            }).ToListAsync(cancellationToken);
 
     public Task<bool> NodeHasAttributes(int nodeOid, CancellationToken cancellationToken = default)
         => throw new NotSupportedException();
