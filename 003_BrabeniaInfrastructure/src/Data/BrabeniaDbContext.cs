@@ -154,7 +154,7 @@ public partial class BrabeniaDbContext : DbContext, IBrabeniaDbContext, IApplica
         {
             e.HasKey(x => x.Oid);
             e.HasOne(x => x.Display).WithMany(x => x.DisplayControls).HasForeignKey(x => x.DisplayKey);
-            e.HasOne(x => x.AttributeDefinition).WithMany(x => x.DisplayControls).HasForeignKey(x => x.AttributeDefinitionOid);
+            e.HasOne(x => x.AttributeDefinition).WithMany(x => x.DisplayControls).HasForeignKey(x => x.AttributeDefinitionOid).IsRequired(false);
             e.HasOne(x => x.ActionInfo).WithMany(x => x.DisplayControls).HasForeignKey(x => x.ActionInfoKey)
                 .HasPrincipalKey(x => x.Key);
         });
@@ -238,7 +238,7 @@ public partial class BrabeniaDbContext : DbContext, IBrabeniaDbContext, IApplica
         modelBuilder.Entity<MType>(e =>
         {
             e.HasKey(x => x.Oid);
-            e.HasOne(x => x.Class).WithMany(x => x.Types).HasForeignKey(x => x.ClassOid);
+            e.HasOne(x => x.Class).WithMany(x => x.Types).HasForeignKey(x => x.ClassOid).IsRequired(false);
         });
         modelBuilder.Entity<MTypesAttributeDefinition>(e =>
         {

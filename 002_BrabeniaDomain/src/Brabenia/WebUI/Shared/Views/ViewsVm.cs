@@ -1,3 +1,5 @@
+using Brabenia.WebUI.Shared.Common.Models;
+
 namespace Brabenia.WebUI.Shared.Views;
 
 /// <summary>
@@ -5,4 +7,5 @@ namespace Brabenia.WebUI.Shared.Views;
 /// </summary>
 public class ViewsVm
 {
+    public List<View> Views { get; set; } = new();
 }
