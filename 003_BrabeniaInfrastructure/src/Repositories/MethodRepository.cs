@@ -4,6 +4,7 @@ using Brabenia.Domain.Entities;
 using Brabenia.Domain.Repositories;
 using Brabenia.Infrastructure.Data;
 using LazyCache;
+using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -19,7 +20,10 @@ public class MethodRepository : RepositoryAsync<MMethod>, IMethodRepository
         => throw new NotSupportedException();
 
     public Task<MMethod> GetItemAsync(int oid)
-        => throw new NotSupportedException();
+    {
+        var acids = _context.ReadableAcids();
+        return _context.SsMethods.AsNoTracking().FirstOrDefaultAsync(m => m.Oid == oid && (!UseSecurity || acids.Contains(m.Acid)));
+    }
 
     public Task<MMethod> GetItemAsync(int oid, MethodLoadOptions options)
         => throw new NotSupportedException();

@@ -28,11 +28,7 @@ public class SaveMethodCommandHandler : IRequestHandler<SaveMethodCommand, MWork
             return MWorkflowResult.BuildAccessDeniedResult();
         }
 
-        // The save is started but never awaited, so success is returned before the save ends, and
-        // a failing save does not change the result.
-        _ = _service.SaveAsync(request.MethodOid, request.ContextXPath, request.ContextIdentity, request.Controls).ConfigureAwait(false);
-        
-        MWorkflowResult result = MWorkflowResult.BuildSuccessResult("Ok"); 
+        MWorkflowResult result = await _service.SaveAsync(request.MethodOid, request.ContextXPath, request.ContextIdentity, request.Controls);
 
         TryAddNotificationUniqueKey(request, result);
 
