@@ -125,11 +125,9 @@ public partial class BrabeniaDbContext
     public Task<int> FindNodeByTypeSmartAsync(string typeKey, string smartKey, CancellationToken cancellationToken = default)
         => NodesSecured(UseSecurity).Where(n => n.Type.Key == typeKey && n.SmartKey == smartKey).Select(n => n.Oid).FirstOrDefaultAsync(cancellationToken);
 
-    public Task<string> GetAttributeValueAsync(int nodeOid, string attributeKey, CancellationToken cancellationToken = default)
-        => SsAttributes.Where(a => a.NodeOid == nodeOid && a.Active == 1 && a.AttributeDefinition.Key == attributeKey)
-            .Select(a => a.AttributeDefinition.DataTypeKey == "LARGETEXT" || a.AttributeDefinition.DataTypeKey == "FILE" || a.AttributeDefinition.DataTypeKey == "HTML"
-                || a.AttributeDefinition.DataTypeKey == "XML" || a.AttributeDefinition.DataTypeKey == "CUSTOMCODE" ? a.TxtValue : a.Value)
-            .FirstOrDefaultAsync(cancellationToken);
+    public async Task<string> GetAttributeValueAsync(int nodeOid, string attributeKey, CancellationToken cancellationToken = default)
+        => (await SsAttributes.AsNoTracking().Include(a => a.AttributeDefinition)
+            .FirstOrDefaultAsync(a => a.NodeOid == nodeOid && a.Active == 1 && a.AttributeDefinition.Key == attributeKey, cancellationToken))?.GetValue();
 
     /// <summary>
     /// Stores the node under its parent: its type found by key, its attributes by key, and an

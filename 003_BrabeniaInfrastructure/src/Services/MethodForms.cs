@@ -25,21 +25,11 @@ internal static class MethodForms
     /// </summary>
     public static async Task<MMethod> LoadAsync(BrabeniaDbContext context, int methodOid)
     {
-        var method = await context.SsMethods.AsNoTracking().Include(m => m.Procedure).Include(m => m.Display)
-            .ThenInclude(d => d.DisplayControls.Where(c => c.Active == 1).OrderBy(c => c.Sequence)).ThenInclude(c => c.ActionInfo)
+        var method = await context.SsMethods.AsNoTracking().Include(m => m.Procedure)
+            .Include(m => m.Display).ThenInclude(d => d.DisplayControls.Where(c => c.Active == 1).OrderBy(c => c.Sequence)).ThenInclude(c => c.ActionInfo)
+            .Include(m => m.Display).ThenInclude(d => d.DisplayControls.Where(c => c.Active == 1).OrderBy(c => c.Sequence)).ThenInclude(c => c.AttributeDefinition)
             .FirstOrDefaultAsync(m => m.Oid == methodOid);
-        if (method?.Display == null)
-        {
-            return null;
-        }
-        // Loaded apart: a control without a definition would drop out of a required join.
-        var oids = method.Display.DisplayControls.Select(c => c.AttributeDefinitionOid).ToList();
-        var definitions = await context.SsAttributeDefinitions.AsNoTracking().Where(d => oids.Contains(d.Oid)).ToDictionaryAsync(d => d.Oid);
-        foreach (var control in method.Display.DisplayControls)
-        {
-            control.AttributeDefinition = definitions.GetValueOrDefault(control.AttributeDefinitionOid);
-        }
-        return method;
+        return method?.Display == null ? null : method;
     }
 
     public static async Task<MDisplayControl> ControlAsync(BrabeniaDbContext context, int methodOid, int controlOid)
