@@ -6,6 +6,10 @@ using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 
+// The program's cache is process-wide (one default provider), and the system root is cached in it, so the
+// test classes, each with a database of its own, run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Brabenia.Tests;
 
 /// <summary>
@@ -74,6 +78,13 @@ public class BrabeniaFactory : WebApplicationFactory<Program>
         }
         return oid;
     }
+
+    /// <summary>
+    /// Nests the node of the smart key under the parent through an active nesting.
+    /// </summary>
+    public Task<int> NestAsync(int parentOid, string childSmartKey)
+        => SqlAsync("INSERT INTO ss_nestings (NestingDefinitionOid, ParentNodeOid, ChildNodeOid, Active, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
+            "SELECT 0, {0}, Oid, 1, datetime('now'), 0, datetime('now'), 0 FROM ss_nodes WHERE SmartKey = {1}", parentOid, childSmartKey);
 
     /// <summary>
     /// The attribute definition of the key, added with the data type when there is none.

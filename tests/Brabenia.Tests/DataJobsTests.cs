@@ -42,6 +42,12 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
         int upload = await _factory.NodeAsync("FEATURE", "MAX_SIZE_UPLOAD_FILES_MB", "Upload size");
         await _factory.AttributeAsync(upload, "VALUE", "20");
         await _factory.SqlAsync("UPDATE ss_types SET SearchTarget = 1 WHERE Key = 'PROJECT'");
+        // The root's ENVIRONMENT and TIME_ZONE_INFO saved as a save leaves them: the old rows closed, the new ones current.
+        await _factory.SqlAsync("UPDATE ss_attributes SET Active = 0 WHERE NodeOid = 1 AND DefinitionOid IN " +
+            "(SELECT Oid FROM ss_attribute_definitions WHERE Key IN ('ENVIRONMENT', 'TIME_ZONE_INFO'))");
+        await _factory.AttributeAsync(1, "ENVIRONMENT", "QA");
+        await _factory.AttributeAsync(1, "TIME_ZONE_INFO", "America/New_York");
+        await _factory.SendAsync("CacheClearCommand");
     }
 
     public Task DisposeAsync() => Task.CompletedTask;
@@ -66,7 +72,7 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
     {
         var config = await _factory.SendAsync("GetSystemConfigQuery");
         Assert.Equal("en-US", config.GetProperty("culture").GetString());
-        Assert.Equal("DEV", config.GetProperty("environment").GetString());
+        Assert.Equal("QA", config.GetProperty("environment").GetString());
         Assert.Equal(20, config.GetProperty("sysMaxLengthFile").GetInt32());
         Assert.Equal(2, config.GetProperty("decimalDigits").GetInt32());
         Assert.True(config.GetProperty("autoSaveEnabled").GetBoolean());
@@ -79,6 +85,7 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
         var info = await _factory.SendAsync("GetSystemInfoQuery", user: "viewer");
         Assert.Equal(20, info.GetProperty("config").GetProperty("sysMaxLengthFile").GetInt32());
         Assert.Contains("viewer", info.GetProperty("user").ToString());
+        Assert.Equal("America/New_York", info.GetProperty("config").GetProperty("timeZoneDate").GetString());
     }
 
     [Fact]

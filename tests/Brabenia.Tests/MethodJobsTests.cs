@@ -105,12 +105,14 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
         int list = await _factory.NodeAsync("LOOKUP_LIST", "COLOR", "Colors", 1);
         await _factory.NodeAsync("LIST_ITEM", "RED", "Red", list);
         await _factory.NodeAsync("LIST_ITEM", "BLUE", "Blue", list);
+        await _factory.AttributeAsync(gadget, "COLOR", "BLUE");
 
         var vm = await _factory.SendAsync("GetMethodQuery", new { methodOid = method, contextXpath = "/SYSTEM_ROOT/GADGET", contextIdentity = $"1_{gadget}" });
 
         var controls = vm.GetProperty("controls");
         Assert.Equal(["Numeric", "Text", "Select"], controls.EnumerateArray().Select(c => c.GetProperty("type").GetString()));
         Assert.Equal(["Red", "Blue"], Names(controls[2].GetProperty("controlValue").GetProperty("catalog").GetProperty("values"), "text"));
+        Assert.Equal("BLUE", controls[2].GetProperty("valueString").GetString());
     }
 
     [Fact]
@@ -228,9 +230,11 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
         await ControlAsync("TYPED_FORM", "Due", 2, actionInfo: "AI_DATE");
         await ControlAsync("TYPED_FORM", "Age", 3, actionType: "ATTRDISPLAY_TEXT", definition: age);
         await ControlAsync("TYPED_FORM", "Plain", 4, actionType: "ATTRDISPLAY_TEXT");
+        // A data type the text control does not map (PHONE) stays a text control.
+        await ControlAsync("TYPED_FORM", "Phone", 5, actionType: "ATTRDISPLAY_TEXT", definition: await _factory.DefinitionAsync("MOBILE", "PHONE"));
 
         var form = (await _factory.SendAsync("GetMethodsQuery", new { section = "TYPES", region = "MAIN", xpathContext = Root })).GetProperty("methods")[0];
 
-        Assert.Equal(["Checkbox", "DatePicker", "Integer", "Text"], form.GetProperty("controls").EnumerateArray().Select(c => c.GetProperty("type").GetString()));
+        Assert.Equal(["Checkbox", "DatePicker", "Integer", "Text", "Text"], form.GetProperty("controls").EnumerateArray().Select(c => c.GetProperty("type").GetString()));
     }
 }

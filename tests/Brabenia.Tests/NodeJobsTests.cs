@@ -127,8 +127,8 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
     public async Task J44_GetNotificationByUniqueKeyQuery_reads_the_notification_fields()
     {
         int user = await _factory.NodeAsync("USER_PUBLIC", "notified", "Notified", 1);
-        int inbox = await _factory.NodeAsync("VIRTUAL_INBOX", "INBOX-notified", "Inbox", user);
-        int notification = await _factory.NodeAsync("NOTIFICATION", "N-KEY", "Notification", inbox, acid: 999);
+        int notification = await _factory.NodeAsync("NOTIFICATION", "N-KEY", "Notification", acid: 999);
+        await _factory.NestAsync(await _factory.NodeAsync("VIRTUAL_INBOX", "INBOX-N-KEY", "Inbox", notification), "notified");
         await _factory.AttributeAsync(notification, "TITLE", "Task assigned");
         await _factory.AttributeAsync(notification, "READ", "True", "BOOLEAN");
         await _factory.AttributeAsync(notification, "PATH", "/mytasks");

@@ -69,16 +69,22 @@ public class PersonalJobsTests : IClassFixture<BrabeniaFactory>
     [Fact]
     public async Task J43_GetNotificationsQuery_lists_the_notifications_of_the_user_inbox_newest_first()
     {
-        int inbox = await _factory.NodeAsync("VIRTUAL_INBOX", "INBOX-admin", "Inbox", await AdminAsync());
+        // Each notification holds a VIRTUAL_INBOX that holds the user it is for.
+        async Task<int> NotificationAsync(string key, string userKey)
+        {
+            int oid = await _factory.NodeAsync("NOTIFICATION", key, key);
+            await _factory.NestAsync(await _factory.NodeAsync("VIRTUAL_INBOX", "INBOX-" + key, "Inbox", oid), userKey);
+            return oid;
+        }
         foreach (var (key, read) in new[] { ("N-1", "True"), ("N-2", "False") })
         {
-            int oid = await _factory.NodeAsync("NOTIFICATION", key, key, inbox);
+            int oid = await NotificationAsync(key, "admin");
             await _factory.AttributeAsync(oid, "TITLE", "Title " + key);
             await _factory.AttributeAsync(oid, "PATH", "/path/" + key);
             await _factory.AttributeAsync(oid, "READ", read, "BOOLEAN");
         }
-        int other = await _factory.NodeAsync("VIRTUAL_INBOX", "INBOX-bob", "Inbox", await _factory.NodeAsync("USER_PUBLIC", "bob", "Bob"));
-        await _factory.NodeAsync("NOTIFICATION", "N-3", "N-3", other);
+        await _factory.NodeAsync("USER_PUBLIC", "bob", "Bob");
+        await NotificationAsync("N-3", "bob");
 
         var vm = await _factory.SendAsync("GetNotificationsQuery", new { userKey = "admin" });
 

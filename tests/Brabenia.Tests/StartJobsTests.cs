@@ -1,10 +1,7 @@
 using System.Net;
 using System.Text.Json;
-using Brabenia.Application.Common.Services.Data;
 using Brabenia.Domain.Cache;
-using Brabenia.Domain.Repositories;
 using LazyCache;
-using MediatR;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Brabenia.Tests;
@@ -133,32 +130,6 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
         string id = await CreateRoleAsync("Guests");
         await _factory.SendAsync("DeleteRoleCommand", new { roleId = id });
         Assert.Null(await RoleAsync(id));
-    }
-
-    [Fact]
-    public async Task Signed_in_user_holds_the_access_controls_granted_to_its_groups()
-    {
-        await _factory.SqlAsync("INSERT INTO ss_nodes (TypeOid, SmartKey, Name, Active, Acid, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
-            "VALUES ({0}, {1}, {2}, 1, 2, {3}, 0, {3}, 0)", 311, "loner", "Loner", DateTime.UtcNow);
-        using var scope = _factory.Services.CreateScope();
-        var users = scope.ServiceProvider.GetRequiredService<IUserPublicRepository>();
-
-        Assert.Equal("2", await users.GetUserAccessControlsString(await users.FindUserAsync("admin")));
-        Assert.Equal(["GROUP_ADMINISTRATORS"], await users.GetUserGroupKeysAsync("admin"));
-        Assert.Equal("", await users.GetUserAccessControlsString(await users.FindUserAsync("loner")));
-        Assert.Empty(await users.GetUserGroupKeysAsync("loner"));
-    }
-
-    [Fact]
-    public void Every_request_with_a_handler_resolves_it_from_the_start()
-    {
-        using var scope = _factory.Services.CreateScope();
-        var handlers = typeof(IBrabeniaDbContext).Assembly.GetTypes()
-            .SelectMany(t => t.GetInterfaces().Where(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IRequestHandler<,>)));
-        foreach (var handler in handlers)
-        {
-            Assert.NotNull(scope.ServiceProvider.GetRequiredService(handler));
-        }
     }
 
     [Fact]

@@ -36,8 +36,7 @@ public class WorkflowJobsTests : IClassFixture<BrabeniaFactory>
     {
         int queue = await _factory.NodeAsync("QUEUE_CONTAINER", key, key, step);
         int inbox = await _factory.NodeAsync("VIRTUAL_INBOX", key + "_INBOX", key, queue);
-        await _factory.SqlAsync("INSERT INTO ss_nestings (NestingDefinitionOid, ParentNodeOid, ChildNodeOid, Active, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
-            "SELECT 0, {0}, Oid, 1, datetime('now'), 0, datetime('now'), 0 FROM ss_nodes WHERE SmartKey = {1}", inbox, owner);
+        await _factory.NestAsync(inbox, owner);
         return queue;
     }
 
@@ -175,6 +174,23 @@ public class WorkflowJobsTests : IClassFixture<BrabeniaFactory>
 
         Assert.Equal(("Error", "Success"), (Text(refused, "status"), Text(forced, "status")));
         Assert.Equal((1, 0), (await HeldAsync(flow.First, flow.Item), await HeldAsync(flow.Second, flow.Item)));
+    }
+
+    [Fact]
+    public async Task A_start_or_route_whose_value_has_no_definition_fails_and_leaves_the_item_where_it_was()
+    {
+        var flow = await WorkflowAsync("WF_UNKNOWN");
+
+        var start = await _factory.PostAsync("WorkflowStartCommand", new { nodeOid = flow.Item, content = new { processorKey = flow.Key, controls = new[] { new { key = "NO_SUCH_KEY", value = "x" } } } });
+        Assert.Equal((false, 0), (start.IsSuccessStatusCode, await HeldAsync(flow.First, flow.Item)));
+
+        await StartAsync(flow);
+        var route = await _factory.PostAsync("WorkflowRouteCommand", new
+        {
+            sourceQueueId = flow.First, targetQueueId = flow.Second, routeDirection = "forward",
+            content = new Dictionary<string, string> { ["identity"] = $"{flow.First}_{flow.Item}", ["COMMENT"] = "please sign" }
+        });
+        Assert.Equal((false, 1, 0), (route.IsSuccessStatusCode, await HeldAsync(flow.First, flow.Item), await HeldAsync(flow.Second, flow.Item)));
     }
 
     [Fact]

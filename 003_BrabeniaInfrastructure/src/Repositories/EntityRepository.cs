@@ -75,7 +75,7 @@ public abstract class EntityRepository<T> where T : class
     /// </summary>
     public MNode SystemRoot => _appCache.TryCacheAsync(_appCache.GetCacheKey<MNode>(nameof(SystemRoot)),
         () => _context.SsNodes.AsNoTracking().Include(n => n.Type)
-            .Include(n => n.Attributes).ThenInclude(a => a.AttributeDefinition)
+            .Include(n => n.Attributes.Where(a => a.Active == 1)).ThenInclude(a => a.AttributeDefinition)
             .FirstOrDefaultAsync(n => n.Oid == (int)Definitions.SpecialNodeOid.SYSTEM_ROOT)).GetAwaiter().GetResult();
 
     public virtual Task<bool> IdentityPathExistsAsync(string xpath, string identity, CancellationToken cancellationToken = default)

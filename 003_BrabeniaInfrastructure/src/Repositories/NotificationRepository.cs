@@ -17,13 +17,13 @@ public class NotificationRepository : INotificationRepository
     }
 
     /// <summary>
-    /// The NOTIFICATION nodes in the VIRTUAL_INBOX of the USER_PUBLIC node of the key, newest first,
+    /// The NOTIFICATION nodes whose VIRTUAL_INBOX holds the USER_PUBLIC node of the key, newest first,
     /// with TITLE, PATH, READ, NOTIFICATION_TYPE and METADATA read from their attributes.
     /// </summary>
     public async Task<List<MNotification>> Get(string userKey)
     {
         int userOid = await _context.SsNodes.Where(n => n.Type.Key == "USER_PUBLIC" && n.SmartKey == userKey).Select(n => n.Oid).FirstOrDefaultAsync();
-        var nodes = await _context.XPathNodes(false, userOid, "/VIRTUAL_INBOX/NOTIFICATION", "T", "D", true, includeAttributes: true, includeMetadata: false)
+        var nodes = await _context.XPathNodes(false, userOid, "/VIRTUAL_INBOX/NOTIFICATION", "T", "A", true, includeAttributes: true, includeMetadata: false)
             .OrderByDescending(n => n.CreatedUtc).ThenByDescending(n => n.Oid).ToListAsync();
         return nodes.Select(n => new MNotification
         {

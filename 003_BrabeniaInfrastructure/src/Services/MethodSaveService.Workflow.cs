@@ -34,11 +34,8 @@ public partial class MethodSaveService
         {
             return MWorkflowResult.BuildErrorResult("The target queue is not a target of the source queue.");
         }
-        DateTime now = DateTime.UtcNow;
-        WorkflowServices.End(_context, holding, now);
-        WorkflowServices.Enqueue(_context, targetQueueId, item, now);
-        await _context.SaveChangesAsync();
-
+        // The values are saved first, so a value that can't be saved leaves the item in the source queue;
+        // that save clears the change tracker, so the holding nesting is attached again.
         var node = await _context.SsNodes.AsNoTracking().FirstAsync(n => n.Oid == item);
         var values = new MNode { Oid = node.Oid, Name = node.Name, SmartKey = node.SmartKey };
         foreach (var entry in content.Where(c => c.Key != _coIdentity))
@@ -46,6 +43,12 @@ public partial class MethodSaveService
             values.AddAttribute(entry.Key, entry.Value);
         }
         await _context.SaveNodeAttributesValueAsync(values);
+
+        DateTime now = DateTime.UtcNow;
+        _context.Attach(holding);
+        WorkflowServices.End(_context, holding, now);
+        WorkflowServices.Enqueue(_context, targetQueueId, item, now);
+        await _context.SaveChangesAsync();
 
         var result = MWorkflowResult.BuildSuccessResult($"Sent to {targetStep.Name}.");
         result.Oid = item;

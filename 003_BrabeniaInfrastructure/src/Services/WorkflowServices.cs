@@ -70,15 +70,18 @@ public class WorkflowServices : IWorkflowServices
         {
             return MWorkflowResult.BuildErrorResult($"The item is already in the workflow {workflow.Name}.");
         }
-        DateTime now = DateTime.UtcNow;
-        holding.ForEach(n => End(_context, n, now));
-        Enqueue(_context, queue, nodeOid, now);
-        await _context.SaveChangesAsync();
-
+        // The values are saved first, so a value that can't be saved leaves the item where it was;
+        // that save clears the change tracker, so the holding nestings are attached again.
         var node = await _context.SsNodes.AsNoTracking().FirstAsync(n => n.Oid == nodeOid);
         var values = new MNode { Oid = node.Oid, Name = node.Name, SmartKey = node.SmartKey };
         content.Controls.ForEach(c => values.AddAttribute(c.Key, (c.EditedValue ?? c.Value).OrEmpty()));
         await _context.SaveNodeAttributesValueAsync(values);
+
+        DateTime now = DateTime.UtcNow;
+        _context.AttachRange(holding);
+        holding.ForEach(n => End(_context, n, now));
+        Enqueue(_context, queue, nodeOid, now);
+        await _context.SaveChangesAsync();
 
         var result = MWorkflowResult.BuildSuccessResult($"{workflow.Name} started.");
         result.Name = workflow.Name;

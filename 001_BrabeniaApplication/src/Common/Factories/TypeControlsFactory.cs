@@ -45,7 +45,7 @@ public class TypeControlsFactory
             .OrderBy(tad => tad.Sequence);
         // Blocks on the repository call, so constructing the factory does a synchronous load; a
         // missing node throws here rather than when Build runs.
-        _node = _nodeRepository.GetNodeByIdAsync(_nid).Result ?? throw new ArgumentNullException("nid", $"The node is null. Can't load valid node with ID: {nid}");
+        _node = _nodeRepository.GetNodeByIdAsync(_nid, includeAttributes: true).Result ?? throw new ArgumentNullException("nid", $"The node is null. Can't load valid node with ID: {nid}");
 
     }
 

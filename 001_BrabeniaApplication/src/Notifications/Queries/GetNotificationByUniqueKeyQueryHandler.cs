@@ -36,7 +36,7 @@ public class GetNotificationByUniqueKeyQueryHandler : IRequestHandler<GetNotific
             {
                 return null;
             }
-            var user = await _context.PrepareXPathNodes(notification.Oid, "/VIRTUAL_INBOX/USER_PUBLIC", "T", "A").FirstOrDefaultAsync();
+            var user = await _context.PrepareXPathNodes(notification.Oid, "/VIRTUAL_INBOX/USER_PUBLIC").FirstOrDefaultAsync();
             if (user is null)
             {
                 return null;

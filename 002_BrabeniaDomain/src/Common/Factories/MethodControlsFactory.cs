@@ -182,13 +182,10 @@ namespace Brabenia.Domain.Common.Factories
                         bc = new TextAreaControl(control, Context);
                         break;
                     case ActionInfoInstructions.ControlStyle.Text:
-                        // A text control with a different data type is re-mapped;
-                        // CreateControlByDataType always sets a type other than Text for these,
-                        // except TEXT and unknown types, which map back to Text.
+                        // A text control with a different data type is re-mapped by
+                        // CreateControlByDataType; TEXT and unknown data types stay text controls.
                         if (configuredDataType != "TEXT")
                         {
-                            // Unknown data types turn the type back to Text, which re-enters this
-                            // case with the same data type and recurses without end.
                             bc = CreateControlByDataType(control, configuredDataType);
                         }
                         else
@@ -319,7 +316,7 @@ namespace Brabenia.Domain.Common.Factories
                 case "TEXT":
                 default:
                     control.Type = ActionInfoInstructions.ControlStyle.Text;
-                    break;
+                    return new TextControl(control, Context);
             }
 
             // The control type is rewritten before re-dispatch, so the mapping persists on the
