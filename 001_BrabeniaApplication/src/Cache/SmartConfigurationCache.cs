@@ -33,21 +33,27 @@ public class SmartConfigurationCache : ISmartConfigurationCache
     /// <param name="oid">Identificador del método</param>
     public async Task<MMethod> GetMethodAsync<T>(int oid, MethodLoadOptions options)
     {
-        // The key takes the form MMethod:oid, so the load options do not affect it and the first
-        // options used decide the cached entry.
-        var cacheKey = GetCacheKey<MMethod>(oid);
+        // The key takes the form MMethod:oid.options, so each set of load options has its own
+        // cached entry.
+        var cacheKey = GetCacheKey<MMethod>(oid, options.GetSelfKey());
 
         var cached = await _cache.GetOrAddAsync(cacheKey, async () =>
         {
             MMethod item = null;
-            // When the repository is not an IMethodRepository, null is cached, and the Clone call
-            // below then throws.
+            // When the repository is not an IMethodRepository, or the method is not found, null is
+            // returned and the entry is removed below.
             if (_unitOfWork.Repository<MMethod>() is IMethodRepository methodRepository)
             {
                 item = await methodRepository.GetItemAsync(oid, options);
             }
             return item;
         });
+
+        if (cached == null)
+        {
+            _cache.Remove(cacheKey);
+            return null;
+        }
 
         // A clone is returned so that callers cannot change the shared cached instance.
         return (MMethod)cached.Clone();
