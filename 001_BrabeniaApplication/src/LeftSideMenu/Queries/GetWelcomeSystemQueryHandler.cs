@@ -53,11 +53,11 @@ public class GetWelcomeSystemQueryHandler : IRequestHandler<GetLeftMenuItemsQuer
             var key = section.Key;
             var name = section.Name;
             var manager = SectionManager.LoadXml(section.XmlConfig);
-            // A section whose XML fails to load ends the whole loop, not just that section, so
-            // every later section in Sequence order is dropped from the menu.
+            // A section whose XML fails to load is skipped, and later sections in Sequence order
+            // are still listed in the menu.
             if (manager == null)
             {
-                break;
+                continue;
             }
             var paramManager = manager.Manager;
             var iHref = paramManager.GetParameterValue<string>("href");
