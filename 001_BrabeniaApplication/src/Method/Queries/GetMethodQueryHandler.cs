@@ -111,7 +111,7 @@ public class GetMethodQueryHandler : IRequestHandler<GetMethodQuery, MethodVM>
       bool thereareFileControl = method.Display.DisplayControls.Any(dc => dc.Type == Domain.Common.ActionInfoInstructions.ControlStyle.File);
       if (thereareFileControl)
       {
-        maxSizeFile = await _featureRepository.GetFeatureValueAsync< int >(_coMaxSizeUploadFilesMb, maxSizeFile);
+        maxSizeFile = await _featureRepository.GetFeatureValueAsync< int >(_coMaxSizeUploadFilesMb, maxSizeFile / (1024 * 1024)) * 1024 * 1024;
       }
 
       foreach (MDisplayControl dc in method.Display.DisplayControls)
