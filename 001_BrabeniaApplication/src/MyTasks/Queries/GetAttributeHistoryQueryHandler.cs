@@ -37,7 +37,7 @@ namespace Brabenia.Application.MyTasks.Queries
                     DataType = attr.DataType,
                     Value = attr.ValueContent,
                     ModifiedBy = author ?? "Admin",
-                    ModifiedOn = MMTimeZone.GetTimeZone(date.Value, utc),
+                    ModifiedOn = date.HasValue ? MMTimeZone.GetTimeZone(date.Value, utc) : default,
                     Name = attr.Name,
                     Sequence = attr.AdSequence,
                     Active = attr.ValueActive.GetValueOrDefault() == 1
