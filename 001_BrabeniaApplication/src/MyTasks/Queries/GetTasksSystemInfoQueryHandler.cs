@@ -49,8 +49,8 @@ namespace Brabenia.Application.MyTasks.Queries
         {
             TasksInfoDto tasksInfo = new TasksInfoDto()
             {
-                Title = "My Tasks: Everything in your current work queue. <script>alert('XSS Element')</script>",
-                SubTitle = "Browse, find, and work on tasks that have been assigned to you in this section. <script>alert('XSS Element')</script>",
+                Title = "My Tasks: Everything in your current work queue.",
+                SubTitle = "Browse, find, and work on tasks that have been assigned to you in this section.",
             };
             return tasksInfo;
         }
