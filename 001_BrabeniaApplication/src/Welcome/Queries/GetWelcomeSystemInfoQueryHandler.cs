@@ -45,8 +45,8 @@ public class GetWelcomeSystemInfoQueryHandler :
     {
         return new WelcomeInfoDto
         {
-            Title = "Welcome to Crestvale Rules Portal, CvPortal. <script>alert('XSS Element')</script>",
-            SubTitle = "CvPortal is a online platform that allows you consult and manage Crestvale´s regulatory instruments and complete Regulatory Impact Analyses. <script>alert('XSS Element')</script>"
+            Title = "Welcome to Crestvale Rules Portal, CvPortal.",
+            SubTitle = "CvPortal is a online platform that allows you consult and manage Crestvale´s regulatory instruments and complete Regulatory Impact Analyses."
         };
     }
 }
