@@ -17,10 +17,11 @@ public class LoremIpsumProvider : ILoremIpsumProvider
     #region "Private properties"
 
     /// <summary>
-    /// Lazily built shared instance using the built-in text and default options.
+    /// Lazily built instance per thread using the built-in text and default options, since the
+    /// Random fields cannot be shared between threads.
     /// </summary>
-    private static volatile ILoremIpsumProvider _Default;
-    private static readonly object syncRoot = new();
+    [ThreadStatic]
+    private static ILoremIpsumProvider _Default;
 
     /// <summary>
     /// Matches any Unicode punctuation character, such as commas, periods and quotes.
@@ -76,15 +77,8 @@ public class LoremIpsumProvider : ILoremIpsumProvider
     {
         get
         {
-            // Double-checked locking. The volatile field lets the unlocked check see a fully built
-            // instance, and the second check inside the lock stops two threads from each creating
-            // one.
-            if (_Default == null)
-                lock (syncRoot)
-                    if (_Default == null)
-                        _Default = new LoremIpsumProvider();
-
-            return _Default;
+            // The field is per thread, so each thread builds and uses its own instance.
+            return _Default ??= new LoremIpsumProvider();
         }
     }
 
