@@ -15,8 +15,9 @@ public class IntegerControl : InputControlBase
     #region Constructor ala
     public IntegerControl(MDisplayControl control, MethodControlsContext context) : base(control, context)
     {
-        // Unanchored, so any value containing one digit matches, e.g. "a1b".
-        Pattern = "[0-9]";
+        // Anchored, so the whole value must be an optionally signed run of digits, with the
+        // surrounding white space that Convert.ToInt32 also accepts.
+        Pattern = "^\\s*[-+]?[0-9]+\\s*$";
     }
     #endregion Constructor ala
 
