@@ -12,8 +12,8 @@ public class MethodControl : NoInteractiveControl
     public MethodControl(MDisplayControl control, MethodControlsContext context) : base(control, context)
     {
         XmlConfig = DisplayControl?.XmlConfig;
-        // Throws when ActionInfo is null, unlike GetActionXml below, which guards it.
-        XmlActionInfo = DisplayControl?.ActionInfo.XmlConfig;
+        // Null when ActionInfo is null, unlike GetActionXml below, which returns "".
+        XmlActionInfo = DisplayControl?.ActionInfo?.XmlConfig;
     }
     public string XmlConfig { get; set; }
     public string XmlActionInfo { get; set; }
