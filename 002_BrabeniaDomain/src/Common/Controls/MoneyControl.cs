@@ -139,9 +139,9 @@ public class MoneyControl : InputControlBase
 
     public string DecToMoney(decimal val)
     {
-        // Rounds to one decimal before formatting: 12.36 with DecimalDigits 2 gives 12.40 in
+        // Formats with DecimalDigits places: 12.36 with DecimalDigits 2 gives 12.36 in
         // currency form.
-        decimal dec3 = decimal.Round(val, 1);
+        decimal dec3 = val;
         string strdec = dec3.ToString($"C{DecimalDigits}");
         return strdec;
     }
