@@ -96,8 +96,9 @@ public class NumericControl : InputControlBase
     #region Formatting
     public override void SetFormattedValue()
     {
-        // Formatting always reads ValueDecimalStr, so it reflects the stored value rather than
-        // newly typed text.
+        // Formatting first copies ValueString into ValueDecimalStr, so it reflects newly typed
+        // text.
+        ValueDecimalStr = ValueString.OrEmpty();
         if (ValueDecimalStr.Equals(string.Empty)) return;
 
         try
