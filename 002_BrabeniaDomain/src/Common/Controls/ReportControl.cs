@@ -12,8 +12,8 @@ public class ReportControl : NoInteractiveControl
     public ReportControl(MDisplayControl control, MethodControlsContext context) : base(control, context)
     {
         XmlConfig = DisplayControl?.XmlConfig;
-        // Throws when ActionInfo is null, while GetActionXml guards it.
-        XmlActionInfo = DisplayControl?.ActionInfo.XmlConfig;
+        // ActionInfo may be null, as GetActionXml also allows.
+        XmlActionInfo = DisplayControl?.ActionInfo?.XmlConfig;
     }
     public string XmlConfig { get; set; }
     public string XmlActionInfo { get; set; }
