@@ -48,8 +48,8 @@ public class TextControl : InputControlBase
 
             if (IsValidControl)
             {
-                // The pattern is applied only to required controls; an optional text control skips
-                // it.
+                // The pattern is applied to required controls here; an optional text control checks
+                // it below when a value is filled.
                 if (Pattern.IsUseful())
                 {
                     // pattern exists , we known that we wanna to compare the pattern
@@ -67,6 +67,12 @@ public class TextControl : InputControlBase
         else
         {
             IsValidControl = true;
+            if (Pattern.IsUseful() && !string.IsNullOrEmpty(ValueString))
+            {
+                Regex rx = new Regex(Pattern);
+                IsValidControl = rx.IsMatch(ValueString);
+                SetValidationMessage(_coPattern);
+            }
             return IsValidControl;
         }
     }
