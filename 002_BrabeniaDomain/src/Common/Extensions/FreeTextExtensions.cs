@@ -296,6 +296,7 @@ public static class FreeTextExtensions
             "PARENTHESES_CLOSE"
         };
         var state = "INITIAL";
+        var openParentheses = 0;
         var sb = new StringBuilder();
 
         for (var i = 0; i < tokens.Length; i++)
@@ -323,6 +324,7 @@ public static class FreeTextExtensions
                             break;
                         case "(":
                             sb.AppendFormat("{0}", item);
+                            openParentheses++;
                             state = "PARENTHESES_OPEN";
                             break;
                         default:
@@ -337,6 +339,7 @@ public static class FreeTextExtensions
                     {
                         case "(":
                             sb.AppendFormat("{0}", item);
+                            openParentheses++;
                             break;
                         case "\"":
                             sb.AppendFormat("{0}", item);
@@ -363,6 +366,9 @@ public static class FreeTextExtensions
                     switch (token)
                     {
                         case ")":
+                            if (openParentheses == 0)
+                                break;
+                            openParentheses--;
                             sb.AppendFormat("{0}", item);
                             break;
                         case _ALPHA_AND:
@@ -401,6 +407,9 @@ public static class FreeTextExtensions
                             state = "OPERATOR";
                             break;
                         case ")":
+                            if (openParentheses == 0)
+                                break;
+                            openParentheses--;
                             sb.AppendFormat("{0}", token);
                             state = "PARENTHESES_CLOSE";
                             break;
@@ -440,6 +449,7 @@ public static class FreeTextExtensions
                             break;
                         case "(":
                             sb.AppendFormat(" {0}", item);
+                            openParentheses++;
                             state = "PARENTHESES_OPEN";
                             break;
                         case ")":
@@ -513,11 +523,15 @@ public static class FreeTextExtensions
                             state = "OPERATOR";
                             break;
                         case ")":
+                            if (openParentheses == 0)
+                                break;
+                            openParentheses--;
                             sb.AppendFormat("{0}", item);
                             state = "PARENTHESES_CLOSE";
                             break;
                         case "(":
                             sb.AppendFormat(" {0} {1}", _ALPHA_NEAR, item);
+                            openParentheses++;
                             state = "PARENTHESES_OPEN";
                             break;
                         // A wildcard after a closing quote has no term to attach to, so it is
@@ -552,9 +566,9 @@ public static class FreeTextExtensions
             }
         }
             
-        // An unfinished expression, such as an open quote or a trailing operator with nothing
-        // after it, is rejected here rather than sent as an invalid full-text query.
-        if (!validEndingStates.Contains(state))
+        // An unfinished expression, such as an open quote, an unclosed parenthesis or a trailing
+        // operator with nothing after it, is rejected here rather than sent as an invalid full-text query.
+        if (!validEndingStates.Contains(state) || openParentheses != 0)
             throw new InvalidOperationException(
                 $"The freetext expression '{query}' is not valid due to the final state ({state}) is not allowed.");
 
