@@ -73,8 +73,8 @@ namespace Brabenia.Domain.Common
             // uses the English one.
             CultureName = GlobalizationUtilities.ActiveCultureInfo.TwoLetterISOLanguageName;
 
-            // The static helpers below use _regEx and _regExWide, which stay null until the first
-            // constructor runs with a useful search term; calling them before that throws.
+            // The static helpers below use _regEx and _regExWide, and build them on first use if no
+            // constructor has run with a useful search term yet.
             _regEx = GetRegularExpresion(wide: false);
             _regExWide = GetRegularExpresion(wide: true);
 
@@ -151,6 +151,15 @@ namespace Brabenia.Domain.Common
             return regEx;
         }
 
+        private static void EnsureRegexes()
+        {
+            if (_regEx != null && _regExWide != null) return;
+            if (CultureName == null)
+                CultureName = GlobalizationUtilities.ActiveCultureInfo.TwoLetterISOLanguageName;
+            _regEx = GetRegularExpresion(wide: false);
+            _regExWide = GetRegularExpresion(wide: true);
+        }
+
 
 
 
@@ -167,6 +176,7 @@ namespace Brabenia.Domain.Common
 
             // A null input is turned into an empty string, so this returns "" and does not throw.
             input = input.OrEmpty(""); // No podemos hacer trim porque puede borrar espacios al inicio y final. "Hola " -> "Hola"
+            EnsureRegexes();
 
             if (includeLogicalTokens)
             {
@@ -194,6 +204,7 @@ namespace Brabenia.Domain.Common
         public static string[] GetSignificantTokens(string input, bool includeLogicalTokens = false)
         {
             input = input.OrEmpty("");
+            EnsureRegexes();
 
             string words = includeLogicalTokens ? _regExWide.Replace(input, " ")
                                                  : _regEx.Replace(input, " ");
@@ -253,8 +264,8 @@ namespace Brabenia.Domain.Common
 
         private static FreeTextExpression BuildMoreAccurateExpression(string tokens, string logical)
         {
-            // The Aggregate below has no seed and throws on an empty array, so input made only of
-            // stop words still fails even after this check passes.
+            // Input made only of stop words leaves no words; the Aggregate below then yields an
+            // empty string.
             tokens.AssertRequired(nameof(tokens));
 
             string toksWithoutIrrelevances = RemoveIrrelevantWords(tokens, true);
@@ -263,7 +274,7 @@ namespace Brabenia.Domain.Common
             // Each step quotes the whole string built so far again, so for three words the earlier
             // parts are quoted once more at each join; for one word, Aggregate returns it
             // unquoted.
-            string buildedAccurateQuery = words.Aggregate((c, n) => $"{c.ToQuotedString(false)} {logical} {n.ToQuotedString(false)}");
+            string buildedAccurateQuery = words.DefaultIfEmpty(string.Empty).Aggregate((c, n) => $"{c.ToQuotedString(false)} {logical} {n.ToQuotedString(false)}");
 
             // The built query has quotes inside but does not start and end with one, so unless it
             // is a single quoted word it goes through stop-word removal again.
