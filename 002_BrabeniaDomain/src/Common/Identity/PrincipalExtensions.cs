@@ -235,18 +235,16 @@ namespace Brabenia.Domain.Common.Identity
             if (value.IsUseful())
             {
                 var sval = value.ToString();
-                // HasClaim matches both type and value, so an identical claim is never added
-                // twice.
-                if (!ci.HasClaim(claimType, sval))
+                // A new claim is added only when no claim of the type exists yet.
+                if (ci.FindFirst(claimType) == null)
                 {
                     var newClaim = new Claim(claimType, sval);
                     ci.AddClaim(newClaim);
                 }
                 else
                 {
-                    // This branch runs only when a claim with the same type and value already
-                    // exists, and the first claim found of that type is replaced only if its value
-                    // differs.
+                    // This branch runs when a claim of the type already exists, and the first
+                    // claim found of that type is replaced only if its value differs.
                     var prebClaim = ci.FindFirst(claimType);
                     if (prebClaim != null && prebClaim.Value != sval)
                     {
