@@ -144,12 +144,11 @@ public class MWorkflowResult
             .Concat(Messages.Where(m => m.Status == STATUS_ERROR));
         if (errors.HasElements())
         {
-            // Every description is encoded, but the accumulated text is encoded again at each
-            // step. For example, with ["a&b", "c"] the "&" is encoded twice, giving
-            // "a&amp;amp;b<br>c".
+            // Every description is encoded once. For example, with ["a&b", "c"] the result is
+            // "a&amp;b<br>c".
             result = errors
-                .Select(m => m.Description)
-                .Aggregate((c, n) => WebUtility.HtmlEncode(c) + "<br>" + WebUtility.HtmlEncode(n));
+                .Select(m => WebUtility.HtmlEncode(m.Description))
+                .Aggregate((c, n) => c + "<br>" + n);
         }
 
         return result;
