@@ -132,7 +132,10 @@ namespace Brabenia.Domain.Common.Storages
    string value = null;
    Random random = RandomUtilities.RandomGenerator;
    // Next excludes the upper bound, so values range 0 to MaxCount-1.
-   value = random.Next(this.MaxCount).ToString().PadLeft(PathLength, '0');
+   lock (random)
+   {
+    value = random.Next(this.MaxCount).ToString().PadLeft(PathLength, '0');
+   }
    return value;
   }
 
