@@ -40,7 +40,7 @@ public class Condition : Parameter
             default:
                 // Other types read the value as a bool. A null defaultValue goes through
                 // ToValidBoolean.
-                return base.GetValue<bool>(defaultValue.ToValidBoolean()).ToString();
+                return base.GetValue(defaultValue).ToValidBoolean().ToString();
         }
     }
 }
