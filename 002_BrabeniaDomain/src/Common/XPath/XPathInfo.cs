@@ -47,9 +47,9 @@ public class XPathInfo : ICloneable, IXPathInfo
 
     private string RemovePredirective(string xPath)
     {
-        // Strips Predirective.Value.Length characters. That equals the real prefix only when the
-        // prefix came from this same string.
-        return XPathPredirective.IsOrHasPredirective(xPath) ? xPath.Substring(Predirective.Value.Length) : xPath;
+        // Strips as many characters as the prefix parsed from this same string, which may differ
+        // from Predirective when it was built from a direction and kind.
+        return XPathPredirective.IsOrHasPredirective(xPath) ? xPath.Substring(XPathPredirective.ExtractPredirective(xPath).Length) : xPath;
     }
 
     public string XPath { get; private set; }
