@@ -63,16 +63,20 @@ public class XPathPredirective : ICloneable
     }
 
     /// <summary>
-    /// Any 'c' in the prefix means class. This includes the 'c' in "desc", so "{desc}" is read as
-    /// kind c.
+    /// Reads the kind word of the prefix; a missing kind means type.
     /// </summary>
-    private string GetKindFromPredirective() => Value != null && Value.Contains('c') ? "c" : "t";
+    private string GetKindFromPredirective() => Value != null ? GetKind(GetPredirectiveGroup(7, 13)) : "t";
 
     /// <summary>
-    /// Any 'a' in the prefix means ascendant. This includes the 'a' in "kind:type", so "{d,kind:t}"
-    /// gives direction a.
+    /// Reads the direction word of the prefix; a missing direction means descendant.
     /// </summary>
-    private string GetDirectionFromPredirective() => Value != null && Value.Contains('a') ? "a" : "d";
+    private string GetDirectionFromPredirective() => Value != null ? GetDirection(GetPredirectiveGroup(4, 11)) : "d";
+
+    private string GetPredirectiveGroup(int first, int second)
+    {
+        var match = _RegexAppliesToPreInstructionsBraces.Match(Value);
+        return match.Groups[first].Success ? match.Groups[first].Value : match.Groups[second].Value;
+    }
 
     /// <summary>
     /// Initialize a new XPathPredirective object.
