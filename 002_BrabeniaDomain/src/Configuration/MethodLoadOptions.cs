@@ -36,9 +36,9 @@ namespace Brabenia.Domain.Configuration
 
         public string GetSelfKey()
         {
-            // ExcludeHiddenAcid is not part of the key, so two option sets that differ only in
-            // that flag produce the same key.
-            return $"{ContextFilter.GetSelfKey()},id:{IncludeDisplay},idc:{IncludeControl},iai:{IncludeActionInfo},iad:{IncludeAttributeDefinition}";
+            // ExcludeHiddenAcid is part of the key, so two option sets that differ only in
+            // that flag produce different keys.
+            return $"{ContextFilter.GetSelfKey()},id:{IncludeDisplay},idc:{IncludeControl},ieh:{ExcludeHiddenAcid},iai:{IncludeActionInfo},iad:{IncludeAttributeDefinition}";
         }
     }
 }
