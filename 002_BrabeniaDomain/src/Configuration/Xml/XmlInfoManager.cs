@@ -169,10 +169,9 @@ namespace Brabenia.Domain.Configuration.Xml;
             if (result != null)
             {
                 object paraValue = null;
-                // XPathEvaluate returns either a node sequence or a scalar; a scalar is not
-                // IEnumerable<object>, so count() or string() results leave firstElement null and
-                // the default is returned.
-                object firstElement = (result as IEnumerable<object>)?.FirstOrDefault();
+                // XPathEvaluate returns either a node sequence or a scalar; a scalar such as a
+                // count() or string() result is used as it is.
+                object firstElement = result is IEnumerable<object> nodes ? nodes.FirstOrDefault() : result;
 
                 switch (firstElement)
                 {
