@@ -27,8 +27,8 @@ namespace Brabenia.Domain.Entities
 
         public string GetParameterValue(string name, string defaultValue = null, string descendantXName = "parameter")
         {
-            // Returns null, not defaultValue, when no display is attached.
-            return Display?.GetParameterValue(name, defaultValue, descendantXName);
+            // Returns defaultValue when no display is attached.
+            return Display == null ? defaultValue : Display.GetParameterValue(name, defaultValue, descendantXName);
         }
         public T GetParameterValue<T>(string name, T defaultValue = default, string descendantXName = "parameter")
         {
