@@ -193,11 +193,11 @@ namespace Brabenia.Domain.Grid
                 //Validación de Columnas Unicas.
                 var isAnyUnique = this.Columns.Any(c => c.Unique);
 
-                // Duplicate marks are written onto the cells but never fold into the returned
-                // result.
+                // Duplicate marks are written onto the cells and fold into the returned result.
                 if (isAnyUnique)
                 {                    
                     this.ValidateUniqueRows();                    
+                    result &= this.Rows.All(r => r.Attributes.All(a => a.Valid));
                 }
             }
 
