@@ -123,6 +123,7 @@ namespace Brabenia.Domain.Grid
                         {
                             Valid = Convert.ToBoolean(EditedValue);
                         }
+                        Verified = Valid;
                     }
 
                     break;
@@ -131,8 +132,8 @@ namespace Brabenia.Domain.Grid
                     break;
             }
 
-            // Runs after the type checks and overrides their result, so a required non-boolean
-            // column with a value other than blank or "0" is marked valid even when out of range.
+            // Runs after the type checks; a required non-boolean column that is blank or "0"
+            // fails, and otherwise the result of the type checks stands.
             if (mColumn.Required == true && mColumn.DataType != DataType.Boolean)
             {
                 // "0" counts as missing, so a required numeric column rejects zero.
@@ -142,7 +143,7 @@ namespace Brabenia.Domain.Grid
                     ValidationMessage = $" is required and is currently missing.";
                     Verified = false;
                 }
-                else
+                else if (Verified)
                 {
                     Valid = true;
                     Verified = true;
@@ -152,18 +153,19 @@ namespace Brabenia.Domain.Grid
         }
 
         /// <summary>
-        /// Sets Valid and ValidationMessage as a side effect and returns Valid; a type not listed
-        /// leaves Valid as it was.
+        /// Sets Valid and ValidationMessage as a side effect and returns Valid; Valid starts true, so
+        /// an earlier failure does not stand once the value is corrected.
         /// </summary>
         private bool VerifyMinMaxValue(BrabeniaColumn column)
         {
+            Valid = true;
             switch (column.DataType)
             {
                 case DataType.Integer:
                     // Convert.ToInt32 turns a null limit into 0, but an empty string throws, so
-                    // limits are converted before the emptiness checks below.
-                    int minValue = Convert.ToInt32(column.MinValue);
-                    int maxValue = Convert.ToInt32(column.MaxValue);
+                    // an empty limit is also taken as 0 before the emptiness checks below.
+                    int minValue = column.MinValue == null || column.MinValue == "" ? 0 : Convert.ToInt32(column.MinValue);
+                    int maxValue = column.MaxValue == null || column.MaxValue == "" ? 0 : Convert.ToInt32(column.MaxValue);
                     int _editedValue = Convert.ToInt32(EditedValue);
 
                     if (column.MinValue != null && column.MinValue != "")
@@ -208,8 +210,8 @@ namespace Brabenia.Domain.Grid
                 case DataType.Numeric:
 
                     double NumericValueTarget2 = Convert.ToDouble(EditedValue);
-                    double minValue2 = Convert.ToDouble(column.MinValue);
-                    double maxValue2 = Convert.ToDouble(column.MaxValue);
+                    double minValue2 = column.MinValue == "" ? 0 : Convert.ToDouble(column.MinValue);
+                    double maxValue2 = column.MaxValue == "" ? 0 : Convert.ToDouble(column.MaxValue);
 
                     // Unlike integers, numeric and money limits apply at any sign, including zero
                     // and negative bounds.
@@ -234,8 +236,8 @@ namespace Brabenia.Domain.Grid
                     // 0.3.
                     double NumericValue0 = PercentaValue / 100;
 
-                    double minValue3 = Convert.ToDouble(column.MinValue);
-                    double maxValue3 = Convert.ToDouble(column.MaxValue);
+                    double minValue3 = column.MinValue == "" ? 0 : Convert.ToDouble(column.MinValue);
+                    double maxValue3 = column.MaxValue == "" ? 0 : Convert.ToDouble(column.MaxValue);
                     if (column.MinValue != null && column.MinValue != "")
                     {
                         Valid = NumericValue0 < minValue3 ? false : true;
@@ -252,8 +254,8 @@ namespace Brabenia.Domain.Grid
                 case DataType.DateTime:
                     // A null limit converts to DateTime.MinValue, so the checks below depend on
                     // the emptiness test rather than on the converted value.
-                    DateTime? dMinValue = Convert.ToDateTime(column.MinValue);
-                    DateTime? dMaxValue = Convert.ToDateTime(column.MaxValue);
+                    DateTime? dMinValue = column.MinValue == "" ? null : Convert.ToDateTime(column.MinValue);
+                    DateTime? dMaxValue = column.MaxValue == "" ? null : Convert.ToDateTime(column.MaxValue);
                     DateTime? dEditedValue = Convert.ToDateTime(EditedValue);
 
                     if (column.MinValue != null && column.MinValue != "")
