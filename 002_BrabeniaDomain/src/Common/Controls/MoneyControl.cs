@@ -109,10 +109,11 @@ public class MoneyControl : InputControlBase
 
 
     /// <summary>
-    /// Formats from ValueDecimalStr, not from the just-validated ValueString.
+    /// Formats the just-validated ValueString, first copied into ValueDecimalStr.
     /// </summary>
     public override void SetFormattedValue()
     {
+        ValueDecimalStr = ValueString.OrEmpty();
         if (ValueDecimalStr.Equals(string.Empty))
         {
             ValueString = string.Empty;
