@@ -41,10 +41,15 @@ namespace Brabenia.Domain.Common.Controls
                 return IsValidControl;
             }
 
-            // Optional fields are always valid; the pattern is checked only on required, non-empty
-            // values.
+            // Optional fields are valid when empty; a filled value is checked against the pattern.
             IsValidControl = true;
-            return true;
+            if (Pattern.IsUseful() && !string.IsNullOrEmpty(ValueString))
+            {
+                var fRegExp = new Regex(Pattern);
+                IsValidControl = fRegExp.IsMatch(ValueString);
+                SetValidationMessage(_coPattern);
+            }
+            return IsValidControl;
         }
 
         public override void SetFormattedValue()
