@@ -95,7 +95,7 @@ namespace Brabenia.Domain.Common.Language
         }
 
         /// <summary>
-        /// Conversion uses Convert.ChangeType with the current culture; text that does not fit
+        /// Conversion uses Convert.ChangeType with the invariant culture; text that does not fit
         /// TValue throws FormatException or InvalidCastException rather than returning the default.
         /// </summary>
         public TValue GetParameterValue<TValue>(string name, TValue? defaultValue = default(TValue))
@@ -104,7 +104,7 @@ namespace Brabenia.Domain.Common.Language
             string strValue = GetParameterValue(name);
             if (strValue != null)
             {
-                value = (TValue)Convert.ChangeType(strValue, typeof(TValue));
+                value = (TValue)Convert.ChangeType(strValue, typeof(TValue), System.Globalization.CultureInfo.InvariantCulture);
             }
             return value;
         }
@@ -152,7 +152,7 @@ namespace Brabenia.Domain.Common.Language
             string strValue = this.GetValue();
             if (strValue != null)
             {
-                value = (T0)Convert.ChangeType(strValue, typeof(T0));
+                value = (T0)Convert.ChangeType(strValue, typeof(T0), System.Globalization.CultureInfo.InvariantCulture);
             }
             return value;
         }

@@ -52,9 +52,9 @@ namespace Brabenia.Domain.Common.Language
             string strValue = GetControlValue(name);
             if (strValue != null)
             {
-                // Current-culture conversion; a value that does not fit T throws instead of
+                // Invariant-culture conversion; a value that does not fit T throws instead of
                 // returning the default.
-                value = (T)Convert.ChangeType(strValue, typeof(T));
+                value = (T)Convert.ChangeType(strValue, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
             }
             return value;
         }

@@ -111,7 +111,7 @@ namespace Brabenia.Domain.Common.Language
 
         /// <summary>
         /// Null text leaves the default; other text is converted with Convert.ChangeType using the
-        /// current culture and throws on mismatch.
+        /// invariant culture and throws on mismatch.
         /// </summary>
         public virtual T GetValue<T>(T defaultValue = default)
         {
@@ -119,7 +119,7 @@ namespace Brabenia.Domain.Common.Language
             string strValue = this.GetValue();
             if (strValue != null)
             {
-                value = (T)Convert.ChangeType(strValue, typeof(T));
+                value = (T)Convert.ChangeType(strValue, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
             }
             return value;
         }
@@ -172,7 +172,7 @@ namespace Brabenia.Domain.Common.Language
             string strValue = this.GetAttributeValue(name);
             if (strValue != null)
             {
-                value = (T)Convert.ChangeType(strValue, typeof(T));
+                value = (T)Convert.ChangeType(strValue, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
             }
             return value;
         }

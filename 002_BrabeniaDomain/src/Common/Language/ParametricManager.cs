@@ -96,7 +96,7 @@ namespace Brabenia.Domain.Common.Language
             string strValue = GetParameterValue(name);
             if (strValue != null)
             {
-                value = (T0)Convert.ChangeType(strValue, typeof(T0));
+                value = (T0)Convert.ChangeType(strValue, typeof(T0), System.Globalization.CultureInfo.InvariantCulture);
             }
             return value;
         }

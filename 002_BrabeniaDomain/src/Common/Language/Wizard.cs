@@ -183,9 +183,9 @@ namespace Brabenia.Domain.Common.Language
 
             if (valueString != null)
             {
-                // Convert.ChangeType uses the current culture and throws FormatException or
+                // Convert.ChangeType uses the invariant culture and throws FormatException or
                 // InvalidCastException for text that does not convert; it is not caught.
-                value = (T)Convert.ChangeType(valueString, typeof(T));
+                value = (T)Convert.ChangeType(valueString, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return value;

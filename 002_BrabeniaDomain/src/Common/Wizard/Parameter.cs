@@ -164,7 +164,7 @@ namespace Brabenia.Domain.Common.Wizard
 
    if (result != null)
    {
-    value = (T)System.Convert.ChangeType(result, typeof(T));
+    value = (T)System.Convert.ChangeType(result, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
    }
 
    return value;
@@ -216,7 +216,7 @@ namespace Brabenia.Domain.Common.Wizard
 
    if (result != null)
    {
-    value = (T)System.Convert.ChangeType(result, typeof(T));
+    value = (T)System.Convert.ChangeType(result, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
    }
 
    return value;

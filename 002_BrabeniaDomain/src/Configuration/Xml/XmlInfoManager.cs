@@ -105,7 +105,7 @@ namespace Brabenia.Domain.Configuration.Xml;
                     {
                         // Convert.ChangeType throws on text that does not fit T, e.g. "abc" as
                         // int, so one bad entry fails the whole list.
-                        T convertedValue = (T)Convert.ChangeType(v, type);
+                        T convertedValue = (T)Convert.ChangeType(v, type, System.Globalization.CultureInfo.InvariantCulture);
                         result.Add(convertedValue);
                     }
                 }
@@ -145,7 +145,7 @@ namespace Brabenia.Domain.Configuration.Xml;
 
             if (paraValue != null)
             {
-                convertedParaValue = (T)Convert.ChangeType(paraValue, typeof(T));
+                convertedParaValue = (T)Convert.ChangeType(paraValue, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
             }
             else
             {
@@ -196,7 +196,7 @@ namespace Brabenia.Domain.Configuration.Xml;
 
                 if (paraValue != null)
                 {
-                    convertedParaValue = (T)Convert.ChangeType(paraValue, typeof(T));
+                    convertedParaValue = (T)Convert.ChangeType(paraValue, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {
