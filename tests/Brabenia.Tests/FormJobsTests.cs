@@ -90,6 +90,18 @@ public class FormJobsTests : IClassFixture<BrabeniaFactory>
         Assert.Equal("Hello", await ValueAsync(await ValuesAsync(method, item), "TITLE"));
     }
 
+    [Theory]
+    [InlineData("CODE", "abc")]
+    [InlineData("COUNT", "a1b")]
+    public async Task SaveMethodCommand_refuses_a_filled_optional_value_its_control_refuses(string control, string value)
+    {
+        int method = await FormAsync(), item = await ItemAsync();
+
+        var result = await SaveAsync(method, $"1_{item}", "Changed", "7", control, value);
+
+        Assert.Equal("Validation", result.GetProperty("status").GetString());
+    }
+
     [Fact]
     public async Task SaveMethodCommand_creates_the_item_when_the_procedure_makes_one()
     {
@@ -159,7 +171,8 @@ public class FormJobsTests : IClassFixture<BrabeniaFactory>
     /// <summary>
     /// The form FORM_J once for the class: method "Edit" and method "Create" (procedure of class
     /// CREATE), controls TITLE (required text), AMOUNT (number), CHOICE (select on the LOOKUP_LIST
-    /// CHOICE), LINES (grid of FORM_LINE children, NOTE required, QTY integer) and TREE.
+    /// CHOICE), LINES (grid of FORM_LINE children, NOTE required, QTY integer), TREE and the
+    /// optional CODE (upper-case letters) and COUNT (integer).
     /// </summary>
     private Task<int> FormAsync() => _method ??= SeedAsync();
 
@@ -175,7 +188,8 @@ public class FormJobsTests : IClassFixture<BrabeniaFactory>
         [
             ("TITLE", "TEXT", 1, null), ("AMOUNT", "NUMERIC", 0, "numeric"), ("CHOICE", "TEXT", 0, "select"),
             ("LINES", null, 0, "grid\"/><parameter name=\"row\" value=\"FORM_LINE\"/><parameter name=\"column\" value=\"NOTE\"><attribute name=\"required\" value=\"true\"/></parameter><parameter name=\"column\" value=\"QTY"),
-            ("TREE", null, 0, "tree")
+            ("TREE", null, 0, "tree"), ("CODE", "TEXT", 0, "text\"/><parameter name=\"pattern\" value=\"^[A-Z]+$"),
+            ("COUNT", "INTEGER", 0, "integer")
         ];
         for (int i = 0; i < controls.Length; i++)
         {
@@ -208,12 +222,13 @@ public class FormJobsTests : IClassFixture<BrabeniaFactory>
     private async Task<string> ValueAsync(JsonElement values, string control)
         => values.GetProperty((await ControlAsync(control)).ToString()).GetProperty("item").GetProperty("value").GetString();
 
-    private async Task<JsonElement> SaveAsync(int method, string identity, string title, string amount)
+    private async Task<JsonElement> SaveAsync(int method, string identity, string title, string amount, string control = "CHOICE", string value = "A")
         => await _factory.SendAsync("SaveMethodCommand", new
         {
             methodOid = method, contextXPath = "/FORM_ITEM", contextIdentity = identity, controls = new Dictionary<string, string>
             {
-                [(await ControlAsync("TITLE")).ToString()] = title, [(await ControlAsync("AMOUNT")).ToString()] = amount, [(await ControlAsync("CHOICE")).ToString()] = "A"
+                [(await ControlAsync("TITLE")).ToString()] = title, [(await ControlAsync("AMOUNT")).ToString()] = amount, [(await ControlAsync("CHOICE")).ToString()] = "A",
+                [(await ControlAsync(control)).ToString()] = value
             }
         });
 

@@ -52,6 +52,7 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     {
         var tasks = await _factory.SendAsync("GetTasksSystemInfoQuery");
         Assert.StartsWith("My Tasks", tasks.GetProperty("tasksInfo").GetProperty("title").GetString());
+        Assert.All(["title", "subTitle"], p => Assert.DoesNotContain("<script", tasks.GetProperty("tasksInfo").GetProperty(p).GetString()));
     }
 
     [Fact]
@@ -59,6 +60,7 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     {
         var welcome = await _factory.SendAsync("GetWelcomeSystemInfoQuery");
         Assert.StartsWith("Welcome to", welcome.GetProperty("welcomeInfo").GetProperty("title").GetString());
+        Assert.All(["title", "subTitle"], p => Assert.DoesNotContain("<script", welcome.GetProperty("welcomeInfo").GetProperty(p).GetString()));
     }
 
     [Fact]
