@@ -4,7 +4,7 @@ namespace Brabenia.Tests;
 
 /// <summary>
 /// The data layer: features, system configuration, sections, explorer types, node lists, node
-/// attributes and the browse view (J14–J23, J28, J34), and the READ access rule they rest on.
+/// attributes and the browse view, and the READ access rule they rest on.
 /// </summary>
 public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
 {
@@ -60,7 +60,7 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
         => array.EnumerateArray().Select(e => e.GetProperty(property).GetString());
 
     [Fact]
-    public async Task J14_J15_feature_flag_and_value_and_the_defaults_of_a_missing_feature()
+    public async Task Feature_flag_and_value_and_the_defaults_of_a_missing_feature()
     {
         Assert.True((await _factory.SendAsync("GetFeatureEnabledQuery", new { featureKey = (string)null })).GetBoolean());
         Assert.Equal("blue", (await _factory.SendAsync("GetFeatureValueQuery", new { featureKey = "customer_resource" })).GetString());
@@ -68,7 +68,7 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
     }
 
     [Fact]
-    public async Task J16_GetSystemConfigQuery_reads_the_root_the_features_and_the_search_categories()
+    public async Task GetSystemConfigQuery_reads_the_root_the_features_and_the_search_categories()
     {
         var config = await _factory.SendAsync("GetSystemConfigQuery");
         Assert.Equal("en-US", config.GetProperty("culture").GetString());
@@ -80,7 +80,7 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
     }
 
     [Fact]
-    public async Task J17_GetSystemInfoQuery_adds_the_signed_in_user()
+    public async Task GetSystemInfoQuery_adds_the_signed_in_user()
     {
         var info = await _factory.SendAsync("GetSystemInfoQuery", user: "viewer");
         Assert.Equal(20, info.GetProperty("config").GetProperty("sysMaxLengthFile").GetInt32());
@@ -89,7 +89,7 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
     }
 
     [Fact]
-    public async Task J18_GetLeftMenuItemsQuery_leaves_out_the_sections_the_user_may_not_read()
+    public async Task GetLeftMenuItemsQuery_leaves_out_the_sections_the_user_may_not_read()
     {
         var admin = await _factory.SendAsync("GetLeftMenuItemsQuery");
         Assert.Equal(["HOME"], Strings(admin.GetProperty("sectionMenuDto"), "key"));
@@ -101,7 +101,7 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
     }
 
     [Fact]
-    public async Task J19_GetWelcomeShorcutsQuery_returns_the_readable_action_sections()
+    public async Task GetWelcomeShorcutsQuery_returns_the_readable_action_sections()
     {
         var shortcuts = await _factory.SendAsync("GetWelcomeShorcutsQuery");
         Assert.Equal(["HOME"], Strings(shortcuts, "title"));
@@ -109,7 +109,7 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
     }
 
     [Fact]
-    public async Task J20_GetInfoPageQuery_reads_the_section_or_builds_a_virtual_page()
+    public async Task GetInfoPageQuery_reads_the_section_or_builds_a_virtual_page()
     {
         var page = await _factory.SendAsync("GetInfoPageQuery", new { pageName = "HOME" });
         Assert.Equal("Home page", page.GetProperty("title").GetString());
@@ -118,7 +118,7 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
     }
 
     [Fact]
-    public async Task J21_J22_explorer_cards_the_user_may_see_and_a_type_title()
+    public async Task Explorer_cards_the_user_may_see_and_a_type_title()
     {
         var cards = await _factory.SendAsync("GetNodesQuery");
         Assert.Equal("#abc", cards.GetProperty("color").GetString());
@@ -130,7 +130,7 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
     }
 
     [Fact]
-    public async Task J23_GetNodesByTypeQuery_lists_readable_nodes_by_type_and_children()
+    public async Task GetNodesByTypeQuery_lists_readable_nodes_by_type_and_children()
     {
         int project = await _factory.NodeAsync("PORTFOLIO", "P-LIST", "Alpha portfolio", 1);
         await _factory.NodeAsync("PORTFOLIO", "P-HIDDEN", "Hidden portfolio", 1, acid: 999);
@@ -144,7 +144,7 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
     }
 
     [Fact]
-    public async Task J28_GetNodeAttributesQuery_lists_the_current_values()
+    public async Task GetNodeAttributesQuery_lists_the_current_values()
     {
         int node = await _factory.NodeAsync("PROJECT", "P-ATTR", "Attributes project", 1);
         await _factory.AttributeAsync(node, "BUDGET", "1200", "NUMERIC");
@@ -154,7 +154,7 @@ public class DataJobsTests : IClassFixture<BrabeniaFactory>, IAsyncLifetime
     }
 
     [Fact]
-    public async Task J34_GetBrowseViewQuery_returns_the_project_browse_view()
+    public async Task GetBrowseViewQuery_returns_the_project_browse_view()
     {
         await _factory.SqlAsync("INSERT INTO ss_displays (Key, Acid, DisplayClassKey, Name, XmlConfig, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
             "VALUES ('PROJECT1_BROWSE', 2, NULL, 'Project browse', '<dspinfo/>', datetime('now'), 0, datetime('now'), 0)");

@@ -4,8 +4,8 @@ using System.Net.Http.Headers;
 namespace Brabenia.Tests;
 
 /// <summary>
-/// Outside systems: the Power BI stand-in (J67, J68), the upload of method files and the file jobs
-/// (J69, J70) over the local file storage, through POST /api/{request}.
+/// Outside systems: the Power BI stand-in, the upload of method files and the file jobs over the
+/// local file storage, through POST /api/{request}.
 /// </summary>
 public class FileJobsTests : IClassFixture<BrabeniaFactory>
 {
@@ -17,7 +17,7 @@ public class FileJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J67_GetEmbeddedVMQuery_answers_the_report_asked_for_with_no_token()
+    public async Task GetEmbeddedVMQuery_answers_the_report_asked_for_with_no_token()
     {
         var vm = await _factory.SendAsync("GetEmbeddedVMQuery", new { reportId = "8d7e6f00-0000-4000-8000-000000000001" });
 
@@ -27,7 +27,7 @@ public class FileJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J68_GetPowerBITokenQuery_answers_no_token_and_says_why()
+    public async Task GetPowerBITokenQuery_answers_no_token_and_says_why()
     {
         var dto = await _factory.SendAsync("GetPowerBITokenQuery");
 
@@ -45,7 +45,7 @@ public class FileJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J69_GetFileQuery_reads_the_second_stored_file_back_byte_for_byte()
+    public async Task GetFileQuery_reads_the_second_stored_file_back_byte_for_byte()
     {
         int node = await FilesNodeAsync("F-69");
 
@@ -55,7 +55,7 @@ public class FileJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J70_GetFileDataQuery_describes_the_second_file_and_fails_past_the_list()
+    public async Task GetFileDataQuery_describes_the_second_file_and_fails_past_the_list()
     {
         int node = await FilesNodeAsync("F-70");
 

@@ -3,8 +3,8 @@ using System.Text.Json;
 namespace Brabenia.Tests;
 
 /// <summary>
-/// Form values and saving (J54–J57, J59–J61) on a form with a text, a number, a select, a grid and a
-/// tree control, each on an item of its own, through POST /api/{request}.
+/// Form values and saving on a form with a text, a number, a select, a grid and a tree control,
+/// each on an item of its own, through POST /api/{request}.
 /// </summary>
 public class FormJobsTests : IClassFixture<BrabeniaFactory>
 {
@@ -18,7 +18,7 @@ public class FormJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J54_GetContextControlsValuesQuery_reads_each_control_from_the_item()
+    public async Task GetContextControlsValuesQuery_reads_each_control_from_the_item()
     {
         int method = await FormAsync(), item = await ItemAsync();
 
@@ -32,7 +32,7 @@ public class FormJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J55_GetControlValueQuery_narrows_the_catalog_by_the_filter()
+    public async Task GetControlValueQuery_narrows_the_catalog_by_the_filter()
     {
         int method = await FormAsync(), item = await ItemAsync();
 
@@ -46,7 +46,7 @@ public class FormJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J56_GetTreeValuesQuery_gives_the_tree_below_the_item_kept_by_the_filter()
+    public async Task GetTreeValuesQuery_gives_the_tree_below_the_item_kept_by_the_filter()
     {
         int method = await FormAsync(), item = await ItemAsync();
         int line = await _factory.NodeAsync("FORM_LINE", "L1", "Line one", item);
@@ -64,7 +64,7 @@ public class FormJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J57_SaveMethodCommand_writes_the_values_to_the_item()
+    public async Task SaveMethodCommand_writes_the_values_to_the_item()
     {
         int method = await FormAsync(), item = await ItemAsync();
 
@@ -117,7 +117,7 @@ public class FormJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J59_GetGridDataQuery_gives_the_columns_and_the_child_rows()
+    public async Task GetGridDataQuery_gives_the_columns_and_the_child_rows()
     {
         int method = await FormAsync(), item = await ItemAsync();
         int line = await _factory.NodeAsync("FORM_LINE", "L1", "Line", item);
@@ -131,7 +131,7 @@ public class FormJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J60_SaveGridRowCommand_adds_then_updates_a_child_row()
+    public async Task SaveGridRowCommand_adds_then_updates_a_child_row()
     {
         int method = await FormAsync(), item = await ItemAsync();
 
@@ -157,7 +157,7 @@ public class FormJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J61_DeleteGridRowCommand_takes_the_row_off_the_item()
+    public async Task DeleteGridRowCommand_takes_the_row_off_the_item()
     {
         int method = await FormAsync(), item = await ItemAsync();
         int line = (await _factory.SendAsync("SaveGridRowCommand", await RowAsync(method, item, 0, "First", "2"))).GetProperty("oid").GetInt32();

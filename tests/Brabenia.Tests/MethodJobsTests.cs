@@ -3,8 +3,8 @@ using System.Text.Json;
 namespace Brabenia.Tests;
 
 /// <summary>
-/// Methods, views and dashboards: home shortcuts, forms, explore details, views, dashboards (J35,
-/// J36, J48–J53, J65, J66, GetViewsQuery), the access filter on methods and the control type.
+/// Methods, views and dashboards: home shortcuts, forms, explore details, views, dashboards, the
+/// access filter on methods and the control type.
 /// </summary>
 public class MethodJobsTests : IClassFixture<BrabeniaFactory>
 {
@@ -44,7 +44,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
         => names.Select(n => element.GetProperty(n).GetString()).ToArray();
 
     [Fact]
-    public async Task J48_GetHomeMehodsQuery_lists_the_home_shortcuts_with_group_and_description()
+    public async Task GetHomeMehodsQuery_lists_the_home_shortcuts_with_group_and_description()
     {
         int oid = await MethodAsync("HOME", "SHORTCUTS", Root, "NEW_USER", "New user",
             "<dspinfo><parameter name=\"group\" value=\"Users\"/><parameter name=\"description\" value=\"Adds a user\"/></dspinfo>");
@@ -56,7 +56,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J49_GetExperimentsQuery_takes_the_uri_from_the_display()
+    public async Task GetExperimentsQuery_takes_the_uri_from_the_display()
     {
         await MethodAsync("HOME", "SHORTCUTS", Root, "EXPERIMENT", "Experiment", "<dspinfo><parameter name=\"uri\" value=\"/lab\"/></dspinfo>");
 
@@ -66,7 +66,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J50_GetMethodsQuery_builds_the_forms_of_a_section_with_their_controls()
+    public async Task GetMethodsQuery_builds_the_forms_of_a_section_with_their_controls()
     {
         await MethodAsync("FORMS", "MAIN", "/SYSTEM_ROOT/PROJECT", "EDIT_PROJECT", "Edit project",
             "<dspinfo><parameter name=\"description\" value=\"Edits\"/><parameter name=\"mode\" value=\"readonly\"/><parameter name=\"action\" value=\"save\"/></dspinfo>");
@@ -80,7 +80,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J51_GetMethodQuery_renders_a_task_form_when_the_item_sits_in_the_queue()
+    public async Task GetMethodQuery_renders_a_task_form_when_the_item_sits_in_the_queue()
     {
         int method = await MethodAsync("MYTASKS", "MAIN", "/QUEUE", "REVIEW", "Review",
             "<dspinfo><parameter name=\"description\" value=\"Check it\"/><parameter name=\"buttonsavetext\" value=\"Send\"/></dspinfo>");
@@ -95,7 +95,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J51_GetMethodQuery_autorenders_the_attributes_of_the_type_with_a_lookup_list()
+    public async Task GetMethodQuery_autorenders_the_attributes_of_the_type_with_a_lookup_list()
     {
         int method = await MethodAsync("EXPLORER", "MAIN", Root, "GADGET_AUTO", "Gadget", "<dspinfo><parameter name=\"autorender\" value=\"true\"/></dspinfo>");
         int gadget = await _factory.NodeAsync("GADGET", "G-1", "First gadget", 1);
@@ -116,7 +116,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J52_GetMethodQueryKey_renders_the_form_of_a_display_key_without_security()
+    public async Task GetMethodQueryKey_renders_the_form_of_a_display_key_without_security()
     {
         await MethodAsync("FORMS", "MAIN", Root, "LOCKED_FORM", "Locked form", "<dspinfo><parameter name=\"action\" value=\"close\"/></dspinfo>", acid: 999);
 
@@ -126,7 +126,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J53_GetMethodQueryByKey_finds_the_method_of_a_display_in_a_section_and_region()
+    public async Task GetMethodQueryByKey_finds_the_method_of_a_display_in_a_section_and_region()
     {
         int oid = await MethodAsync("ADMIN", "TOOLS", Root, "CLEANUP", "Clean up");
 
@@ -136,7 +136,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J35_GetExploreDetailsQuery_gives_the_child_views_with_the_node_their_xpath_reaches()
+    public async Task GetExploreDetailsQuery_gives_the_child_views_with_the_node_their_xpath_reaches()
     {
         await MethodAsync("EXPLORER", "TABS", Root, "DOCS_VIEW", "Documents", table: "ss_views");
         await MethodAsync("EXPLORER", "DETAILS", Root, "PROJECT_DETAILS", "Project details", table: "ss_views", xml: "<dspinfo><parameter name=\"section\">" +
@@ -153,7 +153,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J36_GetFenixViewsQuery_gives_the_methods_or_the_views_by_type()
+    public async Task GetFenixViewsQuery_gives_the_methods_or_the_views_by_type()
     {
         await MethodAsync("CATALOG", "ACTIONS", Root, "ADD_ITEM", "Add item", "<dspinfo><parameter name=\"group\" value=\"Items\"/></dspinfo>");
         await MethodAsync("CATALOG", "TABS", Root, "ITEMS_VIEW", "Items", table: "ss_views");
@@ -178,7 +178,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J65_GetDashboardsQuery_lists_the_dashboards_and_reports_filtered_by_kind()
+    public async Task GetDashboardsQuery_lists_the_dashboards_and_reports_filtered_by_kind()
     {
         await MethodAsync("DASHBOARDS", "REPORTS", Root, "SALES", "Sales board", "<dspinfo><parameter name=\"description\" value=\"Monthly\"/></dspinfo>", "URL");
         await MethodAsync("DASHBOARDS", "REPORTS", Root, "SALES_REPORT", "Sales report", displayClass: "REPORT");
@@ -190,7 +190,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J66_GetDashboardByKeyQuery_finds_a_method_then_a_view()
+    public async Task GetDashboardByKeyQuery_finds_a_method_then_a_view()
     {
         await MethodAsync("DASHBOARDS", "REPORTS", Root, "KPI", "Key figures", "<dspinfo><parameter name=\"url\" value=\"https://bi/kpi\"/></dspinfo>", "URL");
         int view = await MethodAsync("DASHBOARDS", "VIEWS", Root, "MAP", "Map", table: "ss_views", displayClass: "REPORT");

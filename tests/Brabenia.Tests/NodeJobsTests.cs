@@ -8,7 +8,7 @@ namespace Brabenia.Tests;
 
 /// <summary>
 /// Nodes and XPath: node headers, attributes, children, roles, history, search history and wizard
-/// state (J24–J33, J42, J44, J46, J47, J58), through POST /api/{request}.
+/// state, through POST /api/{request}.
 /// </summary>
 public class NodeJobsTests : IClassFixture<BrabeniaFactory>
 {
@@ -20,7 +20,7 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J32_GetProjectRolesQuery_lists_the_owner_and_the_role_holders()
+    public async Task GetProjectRolesQuery_lists_the_owner_and_the_role_holders()
     {
         int project = await _factory.NodeAsync("PROJECT", "P-ROLES", "Roles project", 1);
         int owner = await _factory.NodeAsync("OWNER", "OWN-1", "Owner", project);
@@ -46,7 +46,7 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J24_J25_J27_node_headers_by_oid_identity_and_type_key()
+    public async Task Node_headers_by_oid_identity_and_type_key()
     {
         var (project, task) = await ProjectWithTaskAsync("P-HEAD");
         int hidden = await _factory.NodeAsync("PROJECT", "P-NOREAD", "Unreadable", 1, acid: 999);
@@ -64,7 +64,7 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J26_GetQueueTaskNodesQuery_returns_the_queue_and_the_task_it_holds()
+    public async Task GetQueueTaskNodesQuery_returns_the_queue_and_the_task_it_holds()
     {
         int queue = await _factory.NodeAsync("PROJECT", "Q-1", "Queue one", 1);
         int task = await _factory.NodeAsync("TASK", "Q-1-T", "Queued task", queue);
@@ -73,7 +73,7 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J29_GetAttributesBrowseQuery_reads_definition_values_then_node_properties()
+    public async Task GetAttributesBrowseQuery_reads_definition_values_then_node_properties()
     {
         var (project, _) = await ProjectWithTaskAsync("P-BROWSE");
         var criteria = new { attributes = new[] { new { nodeOid = project, key = "BUDGET" }, new { nodeOid = project, key = "NODE_NAME" }, new { nodeOid = project, key = "NONE" } } };
@@ -82,7 +82,7 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J30_GetNodeChildrenBrowseQuery_lists_readable_children_and_help_items()
+    public async Task GetNodeChildrenBrowseQuery_lists_readable_children_and_help_items()
     {
         var (project, _) = await ProjectWithTaskAsync("P-CHILD");
         await _factory.NodeAsync("TASK", "P-CHILD-X", "Unreadable task", project, acid: 999);
@@ -96,7 +96,7 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J33_GetStartedKeysQuery_lists_the_executed_method_keys()
+    public async Task GetStartedKeysQuery_lists_the_executed_method_keys()
     {
         var (project, _) = await ProjectWithTaskAsync("P-KEYS");
         int executed = await _factory.NodeAsync("EXECUTED_METHODS", "EM", "Executed", project);
@@ -105,7 +105,7 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J42_an_attribute_saved_twice_keeps_one_current_value_and_shows_in_the_history()
+    public async Task An_attribute_saved_twice_keeps_one_current_value_and_shows_in_the_history()
     {
         var (project, _) = await ProjectWithTaskAsync("P-HIST");
         using (var scope = _factory.Services.CreateScope())
@@ -124,7 +124,7 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J44_GetNotificationByUniqueKeyQuery_reads_the_notification_fields()
+    public async Task GetNotificationByUniqueKeyQuery_reads_the_notification_fields()
     {
         int user = await _factory.NodeAsync("USER_PUBLIC", "notified", "Notified", 1);
         int notification = await _factory.NodeAsync("NOTIFICATION", "N-KEY", "Notification", acid: 999);
@@ -140,7 +140,7 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J46_J47_search_history_is_recorded_and_recycles_the_oldest_entry_after_ten()
+    public async Task Search_history_is_recorded_and_recycles_the_oldest_entry_after_ten()
     {
         int user = await _factory.NodeAsync("USER_PUBLIC", "searcher", "Searcher", 1);
         await _factory.SqlAsync("INSERT INTO ss_nestings (NestingDefinitionOid, ParentNodeOid, ChildNodeOid, Active, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
@@ -162,7 +162,7 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J58_WizardStateQuery_restores_the_saved_wizard()
+    public async Task WizardStateQuery_restores_the_saved_wizard()
     {
         int wizard = await _factory.NodeAsync("EXECUTED_WIZARD", "77_NEW_PROJECT", "Wizard state");
         await _factory.AttributeAsync(wizard, "XML_CONFIG", "<wizard name=\"new-project\"><step name=\"first\"/></wizard>", "XML");

@@ -3,7 +3,7 @@ using System.Text.Json;
 namespace Brabenia.Tests;
 
 /// <summary>
-/// My items, notifications, comments and global search (J31, J37, J43, J45), through POST /api/{request}.
+/// My items, notifications, comments and global search, through POST /api/{request}.
 /// </summary>
 public class PersonalJobsTests : IClassFixture<BrabeniaFactory>
 {
@@ -33,7 +33,7 @@ public class PersonalJobsTests : IClassFixture<BrabeniaFactory>
         => _factory.SendAsync("GetSearchResultsQuery", new { phrase, category, criteria = new { page, pageSize, orderBy = new { column = "NAME", direction } } });
 
     [Fact]
-    public async Task J31_GetCommentsQuery_lists_the_comments_of_the_item_with_their_attributes()
+    public async Task GetCommentsQuery_lists_the_comments_of_the_item_with_their_attributes()
     {
         int item = await _factory.NodeAsync("PROJECT", "P-COMMENTS", "Commented", 1);
         int first = await _factory.NodeAsync("COMMENT", "C-1", "First", item);
@@ -50,7 +50,7 @@ public class PersonalJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J37_GetMyItemsQuery_lists_the_items_the_user_authored()
+    public async Task GetMyItemsQuery_lists_the_items_the_user_authored()
     {
         int admin = await AdminAsync();
         foreach (string name in new[] { "Mine B", "Mine A" })
@@ -67,7 +67,7 @@ public class PersonalJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J43_GetNotificationsQuery_lists_the_notifications_of_the_user_inbox_newest_first()
+    public async Task GetNotificationsQuery_lists_the_notifications_of_the_user_inbox_newest_first()
     {
         // Each notification holds a VIRTUAL_INBOX that holds the user it is for.
         async Task<int> NotificationAsync(string key, string userKey)
@@ -93,7 +93,7 @@ public class PersonalJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J45_GetSearchResultsQuery_finds_readable_search_targets_by_name_or_searchable_value()
+    public async Task GetSearchResultsQuery_finds_readable_search_targets_by_name_or_searchable_value()
     {
         await TargetAsync("PROJECT", "Zebra project");
         int document = await TargetAsync("DOCUMENT", "Plain document");

@@ -7,7 +7,8 @@ using Microsoft.Extensions.DependencyInjection;
 namespace Brabenia.Tests;
 
 /// <summary>
-/// The start and the jobs J1–J13, through POST /api/{request}.
+/// The start and the jobs with fixed answers, the cache, access control and roles, through POST
+/// /api/{request}.
 /// </summary>
 public class StartJobsTests : IClassFixture<BrabeniaFactory>
 {
@@ -32,7 +33,7 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J1_GetNodeInfoQuery_returns_the_sample_work_item()
+    public async Task GetNodeInfoQuery_returns_the_sample_work_item()
     {
         var node = await _factory.SendAsync("GetNodeInfoQuery");
         Assert.Equal(1045, node.GetProperty("oid").GetInt32());
@@ -40,7 +41,7 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J2_GetCategoriesQuery_returns_the_task_categories()
+    public async Task GetCategoriesQuery_returns_the_task_categories()
     {
         var vm = await _factory.SendAsync("GetCategoriesQuery");
         Assert.Equal(["All Tasks", "Overdue", "Coming Up Soon"],
@@ -48,7 +49,7 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J3_GetTasksSystemInfoQuery_returns_the_my_tasks_title()
+    public async Task GetTasksSystemInfoQuery_returns_the_my_tasks_title()
     {
         var tasks = await _factory.SendAsync("GetTasksSystemInfoQuery");
         Assert.StartsWith("My Tasks", tasks.GetProperty("tasksInfo").GetProperty("title").GetString());
@@ -56,7 +57,7 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J4_GetWelcomeSystemInfoQuery_returns_the_welcome_title()
+    public async Task GetWelcomeSystemInfoQuery_returns_the_welcome_title()
     {
         var welcome = await _factory.SendAsync("GetWelcomeSystemInfoQuery");
         Assert.StartsWith("Welcome to", welcome.GetProperty("welcomeInfo").GetProperty("title").GetString());
@@ -64,14 +65,14 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J5_GetTypeReportQuery_returns_the_report_types()
+    public async Task GetTypeReportQuery_returns_the_report_types()
     {
         var vm = await _factory.SendAsync("GetTypeReportQuery");
         Assert.Equal(["-1", "0", "1"], vm.GetProperty("typeReportDtos").EnumerateArray().Select(t => t.GetProperty("key").GetString()));
     }
 
     [Fact]
-    public async Task J6_CacheInfoQuery_counts_the_cache_entries_by_key_type()
+    public async Task CacheInfoQuery_counts_the_cache_entries_by_key_type()
     {
         var cache = _factory.Services.GetRequiredService<IAppCache>();
         cache.Add("InfoEntry:1", "one");
@@ -83,7 +84,7 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J7_CacheClearCommand_empties_the_cache()
+    public async Task CacheClearCommand_empties_the_cache()
     {
         var cache = _factory.Services.GetRequiredService<IAppCache>();
         cache.Add("ClearEntry:1", "one");
@@ -93,7 +94,7 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J8_GetAccessControlQuery_offers_every_permission_but_None_and_the_roles()
+    public async Task GetAccessControlQuery_offers_every_permission_but_None_and_the_roles()
     {
         string id = await CreateRoleAsync("Readers");
         var access = await _factory.SendAsync("GetAccessControlQuery");
@@ -103,7 +104,7 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J9_UpdateAccessControlCommand_saves_the_role_permissions()
+    public async Task UpdateAccessControlCommand_saves_the_role_permissions()
     {
         string id = await CreateRoleAsync("Auditors");
         string permission = (await _factory.SendAsync("GetAccessControlQuery")).GetProperty("permissions")[0].GetString();
@@ -112,14 +113,14 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J10_J11_CreateRoleCommand_adds_a_role_that_GetRolesQuery_lists()
+    public async Task CreateRoleCommand_adds_a_role_that_GetRolesQuery_lists()
     {
         string id = await CreateRoleAsync("Writers");
         Assert.Equal("Writers", (await RoleAsync(id)).Value.GetProperty("name").GetString());
     }
 
     [Fact]
-    public async Task J12_UpdateRoleCommand_renames_the_role()
+    public async Task UpdateRoleCommand_renames_the_role()
     {
         string id = await CreateRoleAsync("Managers");
         await _factory.SendAsync("UpdateRoleCommand", new { role = new { id, name = "Directors", permissions = "None" } });
@@ -127,7 +128,7 @@ public class StartJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J13_DeleteRoleCommand_removes_the_role()
+    public async Task DeleteRoleCommand_removes_the_role()
     {
         string id = await CreateRoleAsync("Guests");
         await _factory.SendAsync("DeleteRoleCommand", new { roleId = id });

@@ -3,9 +3,9 @@ using System.Text.Json;
 namespace Brabenia.Tests;
 
 /// <summary>
-/// Workflow: start, route, step queues, target steps, my tasks, pick-up list, step and queue history
-/// (J38–J41, J62–J64 and WorkflowRouteCommand), on a workflow of two steps with a queue each: the
-/// first owned by the administrator, the second by the administrators' group.
+/// Workflow: start, route, step queues, target steps, my tasks, pick-up list, step and queue history,
+/// on a workflow of two steps with a queue each: the first owned by the administrator, the second
+/// by the administrators' group.
 /// </summary>
 public class WorkflowJobsTests : IClassFixture<BrabeniaFactory>
 {
@@ -55,7 +55,7 @@ public class WorkflowJobsTests : IClassFixture<BrabeniaFactory>
     private static string Text(JsonElement e, string name) => e.GetProperty(name).ToString();
 
     [Fact]
-    public async Task J64_WorkflowStartCommand_puts_the_item_in_the_first_queue_with_the_control_values()
+    public async Task WorkflowStartCommand_puts_the_item_in_the_first_queue_with_the_control_values()
     {
         var flow = await WorkflowAsync("WF_START");
         await _factory.DefinitionAsync("TASK_NOTES");
@@ -81,7 +81,7 @@ public class WorkflowJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J62_GetStepQueuesQuery_lists_the_queues_of_the_step_with_their_owner()
+    public async Task GetStepQueuesQuery_lists_the_queues_of_the_step_with_their_owner()
     {
         var flow = await WorkflowAsync("WF_QUEUES");
 
@@ -92,7 +92,7 @@ public class WorkflowJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J63_GetTargetStepsQuery_gives_the_next_step_forward_and_the_steps_been_in_backward()
+    public async Task GetTargetStepsQuery_gives_the_next_step_forward_and_the_steps_been_in_backward()
     {
         var flow = await WorkflowAsync("WF_TARGETS");
         await StartAsync(flow);
@@ -109,7 +109,7 @@ public class WorkflowJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J38_GetMyTasksQuery_lists_the_items_in_the_users_queues()
+    public async Task GetMyTasksQuery_lists_the_items_in_the_users_queues()
     {
         var flow = await WorkflowAsync("WF_MYTASKS");
         await StartAsync(flow);
@@ -125,7 +125,7 @@ public class WorkflowJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J39_GetWelcomePickupItemsQuery_lists_the_items_the_user_left_in_a_queue()
+    public async Task GetWelcomePickupItemsQuery_lists_the_items_the_user_left_in_a_queue()
     {
         var flow = await WorkflowAsync("WF_PICKUP");
         await StartAsync(flow);
@@ -137,7 +137,7 @@ public class WorkflowJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J40_GetTaskHistoryStep_marks_the_steps_left_and_the_current_one()
+    public async Task GetTaskHistoryStep_marks_the_steps_left_and_the_current_one()
     {
         var flow = await WorkflowAsync("WF_STEPS");
         await StartAsync(flow);
@@ -150,7 +150,7 @@ public class WorkflowJobsTests : IClassFixture<BrabeniaFactory>
     }
 
     [Fact]
-    public async Task J41_GetWorkflowHistoryQuery_shows_the_start_and_the_route()
+    public async Task GetWorkflowHistoryQuery_shows_the_start_and_the_route()
     {
         var flow = await WorkflowAsync("WF_HISTORY");
         await StartAsync(flow);
