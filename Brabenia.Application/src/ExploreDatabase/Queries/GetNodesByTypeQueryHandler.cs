@@ -68,7 +68,7 @@ public class GetNodesByTypeQueryHandler : IRequestHandler<GetNodesByTypeQuery, N
         // The whole query runs and every row is loaded before any filtering or paging.
         foreach (MvNode node in partial)
         {
-            MNodeDto teamNode = new MNodeDto
+            MNodeDto nodeDto = new MNodeDto
             {
                 Oid = node.Oid,
                 Key = node.Key,
@@ -77,7 +77,7 @@ public class GetNodesByTypeQueryHandler : IRequestHandler<GetNodesByTypeQuery, N
                 ModifiedTimeZone = MMTimeZone.GetTimeZone(node.Modified, _utc),
                 TypeName = node.TypeName
             };
-            types.Add(teamNode);
+            types.Add(nodeDto);
         }
         
         // TotalItems is counted before paging, so it gives the count of matches, not the page

@@ -7,17 +7,17 @@ namespace Brabenia.Application.Method.Queries
 {
     public class GetControlValueQueryHandler : IRequestHandler<GetControlValueQuery, MControlValue>
     {
-        private readonly IMethodApiService _repository;
+        private readonly IMethodApiService _methodService;
 
-        public GetControlValueQueryHandler(IMethodApiService repository, IMapper mapper)
+        public GetControlValueQueryHandler(IMethodApiService methodService, IMapper mapper)
         {
-            _repository = repository;
+            _methodService = methodService;
         }
         public async Task<MControlValue> Handle(GetControlValueQuery request, CancellationToken cancellationToken)
         {
             // All request fields are passed straight through to the service. The cancellation
             // token is not passed on, so the call runs to completion.
-            return await _repository.GetControlValueAsync(request.methodOid, request.controlOid, request.filter, request.contextXPath, request.contextIdentity);
+            return await _methodService.GetControlValueAsync(request.methodOid, request.controlOid, request.filter, request.contextXPath, request.contextIdentity);
 
         }
     }

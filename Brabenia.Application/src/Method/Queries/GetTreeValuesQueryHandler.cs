@@ -11,12 +11,9 @@ public class GetTreeValuesQueryHandler : IRequestHandler<GetTreeValuesQuery, MTr
 {
     private readonly ITreeNodesService _service;
 
-    /// <summary>
-    /// The parameter is named repository, but it is stored as the tree node service.
-    /// </summary>
-    public GetTreeValuesQueryHandler(ITreeNodesService repository)
+    public GetTreeValuesQueryHandler(ITreeNodesService treeNodesService)
     {
-        _service = repository;
+        _service = treeNodesService;
     }
 
     public async Task<MTreeNodes> Handle(GetTreeValuesQuery request, CancellationToken cancellationToken)

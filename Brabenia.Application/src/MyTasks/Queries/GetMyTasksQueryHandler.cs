@@ -225,7 +225,7 @@ namespace Brabenia.Application.MyTasks.Queries
         {
 
             Console.WriteLine(_currentUser.UserId ?? "");
-            string uOid = _brabeniaDbContext.GetCurrentUserId();
+            string currentUserId = _brabeniaDbContext.GetCurrentUserId();
 
             int userOid = 72;
             await TestSecurityIntersec(userOid);

@@ -13,9 +13,9 @@ namespace Brabenia.Application.Views.Queries
     {
         private readonly IViewsFenixService _service;
 
-        public GetFenixViewsQueryHandler(IViewsFenixService   repository)
+        public GetFenixViewsQueryHandler(IViewsFenixService viewsFenixService)
         {
-            _service = repository;
+            _service = viewsFenixService;
         }
 
 
