@@ -41,9 +41,7 @@ namespace Brabenia.Application.AccessControl.Queries
 
             IList<RoleDto> roles = await _identityService.GetRolesAsync(cancellationToken);
 
-            var result = new AccessControlVm(roles, permissions);
-
-            return result;
+            return new AccessControlVm(roles, permissions);
         }
     }
 }

@@ -21,7 +21,6 @@ public class CacheClearCommandHandler : IRequestHandler<CacheClearCommand, bool>
     {
         _appCache.Clear();
         // The result reflects only the admin service's clear call.
-        var result = await _adminServices.ClearCacheAsync();
-        return result;
+        return await _adminServices.ClearCacheAsync();
     }
 }

@@ -18,6 +18,6 @@ public class CacheInfoQueryHandler : IRequestHandler<CacheInfoQuery, List<CacheT
 
     public Task<List<CacheTypesInfo>> Handle(CacheInfoQuery request, CancellationToken cancellationToken)
     {
-        return  Task.FromResult(((CachingService)_appCache).GetCacheInfo().ToList());
+        return  Task.FromResult(_appCache.GetCacheInfo().ToList());
     }
 }

@@ -8,7 +8,6 @@ public class ControlTextBuilder
     /// </summary>
     public MDisplayControl Build()
     {
-        var dcd = new MDisplayControl();
-        return dcd;
+        return new MDisplayControl();
     }
 }

@@ -209,9 +209,7 @@ public class TypeControlsFactory
         var actionInfoKey = "LOOKUP_AUTO";
         var dataType = ControlStyle.Select;
 
-        var mDcd = BuildControl(ad, dataType, actionInfoKey, actionTypeKey, sequence, xPath, mandatory);
-
-        return mDcd;
+        return BuildControl(ad, dataType, actionInfoKey, actionTypeKey, sequence, xPath, mandatory);
     }
 
     private MDisplayControl BuildControl(MAttributeDefinition ad, ControlStyle controlType,

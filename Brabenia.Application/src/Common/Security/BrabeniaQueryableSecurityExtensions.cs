@@ -17,7 +17,7 @@ public static class BrabeniaQueryableSecurityExtensions
         var results = context.mf_GetAccessControlsFromUserID(currentUserId, permission);
         // Inner join acts as a filter: an item with no matching grant drops out. If the function
         // yields the same access-control id more than once, the item appears once per match.
-        partial = partial.Join(results, item => ((IAccessControl)item).Acid, acid => acid.AccessControlID,
+        partial = partial.Join(results, item => item.Acid, acid => acid.AccessControlID,
             (item, acid) => item);
         return partial;
     }
@@ -30,7 +30,7 @@ public static class BrabeniaQueryableSecurityExtensions
         IBrabeniaDbContext context, int userOid, string permission = "READ") where TModelBaseAc : IAccessControl
     {
         var results = context.mf_GetAccessControlsFromUserID(userOid, permission);
-        partial = partial.Join(results, item => ((IAccessControl)item).Acid, acid => acid.AccessControlID,
+        partial = partial.Join(results, item => item.Acid, acid => acid.AccessControlID,
             (item, acid) => item);
         return partial;
     }
@@ -43,7 +43,7 @@ public static class BrabeniaQueryableSecurityExtensions
         IBrabeniaDbContext context, string userKey, string permission = "READ") where TModelBaseAc : IAccessControl
     {
         var results = context.mf_GetAccessControlsFromUserKey(userKey, permission);
-        partial = partial.Join(results, item => ((IAccessControl)item).Acid, acid => acid.AccessControlID,
+        partial = partial.Join(results, item => item.Acid, acid => acid.AccessControlID,
             (item, acid) => item);
         return partial;
     }

@@ -24,9 +24,7 @@ namespace Brabenia.Application.Features.Queries
 
             // The repository returns a plain bool, so this handler never returns null despite its
             // nullable result type.
-            bool value = await _featureRepository.GetFeatureEnabledAsync(fk);
-
-            return value;
+            return await _featureRepository.GetFeatureEnabledAsync(fk);
         }
     }
 }

@@ -22,9 +22,7 @@ namespace Brabenia.Application.Features.Queries
         {
             string fk = request.FeatureKey ?? _coCustomerLogoFeatureKey;
 
-            string? value = await _featureRepository.GetFeatureValueAsync(fk);
-
-            return value;
+            return await _featureRepository.GetFeatureValueAsync(fk);
         }
     }
 }

@@ -22,8 +22,6 @@ namespace Brabenia.Application.File.Queries
 
             if(node != null)
             {
-                FileValueInfo? result = new();
-
                 // Unlike the download query, the attribute value is parsed without first checking
                 // that it is useful.
                 string? atrrValue = node.GetAttributeValue<string?>(request.attrKey);
@@ -31,9 +29,7 @@ namespace Brabenia.Application.File.Queries
                 FileValueManager fvm = FileValueManager.GetItem(atrrValue);
 
                 // ElementAt throws when the index is outside the file list.
-                FileValueInfo fi = fvm.Files.ElementAt(request.index);
-
-                return fi;
+                return fvm.Files.ElementAt(request.index);
             }
 
             return null;

@@ -42,9 +42,7 @@ namespace Brabenia.Application.File.Queries
                     // give "docs/a.pdf" on Linux or "docs\a.pdf" on Windows.
                     string fileBlobName = Path.Combine(fi.StorePath, fi.StoreName);
 
-                    Stream? result = await _fileStorageService.DownloadFileAsync(fileBlobName, cancellationToken);
-
-                    return result;
+                    return await _fileStorageService.DownloadFileAsync(fileBlobName, cancellationToken);
                 }
             }
 

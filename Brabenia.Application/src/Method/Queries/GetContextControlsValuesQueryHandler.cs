@@ -23,9 +23,7 @@ namespace Brabenia.Application.Method.Queries
         {
             // The service result is returned as is, and the cancellation token is not forwarded to
             // the service.
-            var result = await _controlsValuesService.GetContextControlsValue(request.methodOid, request.contextXPath, request.contextIdentity);
-
-            return result;
+            return await _controlsValuesService.GetContextControlsValue(request.methodOid, request.contextXPath, request.contextIdentity);
         }
     }
 }

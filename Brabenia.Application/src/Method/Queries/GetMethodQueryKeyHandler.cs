@@ -46,7 +46,7 @@ public class GetMethodQueryKeyHandler : IRequestHandler<GetMethodQueryKey, Metho
     {
       if (dc.XmlConfig.IsUseful())
       {
-        string jsconfiguration = dc.XmlConfig.ToString();
+        string jsconfiguration = dc.XmlConfig;
         Domain.Common.Language.IConfigurationManager<Domain.Common.Language.Parameter> jsConfig = Domain.Common.Language.ControlJavaScriptManager.LoadXml(jsconfiguration);
         dc.JsCutomCode=jsConfig.GetValue(null);
       }

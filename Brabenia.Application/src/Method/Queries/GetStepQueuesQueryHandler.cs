@@ -21,7 +21,6 @@ public class GetStepQueuesQueryHandler : IRequestHandler<GetStepQueuesQuery, Lis
     /// </summary>
     public Task<List<StepQueue>> Handle(GetStepQueuesQuery request, CancellationToken cancellationToken)
     {
-        Task<List<StepQueue>> result = _service.GetStepQueuesAsync(request.StepKey, request.Direction);
-        return result;
+        return _service.GetStepQueuesAsync(request.StepKey, request.Direction);
     }
 }

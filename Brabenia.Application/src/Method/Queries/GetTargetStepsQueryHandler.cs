@@ -18,7 +18,6 @@ public class GetTargetStepsQueryHandler : IRequestHandler<GetTargetStepsQuery, L
         // included, maps to "backward".
         string direction = request.direction == "Done" ? "forward" : "backward";
 
-        Task<List<TargetStep>> result = _service.GetTargetStepsAsync(request.queueOid, direction, request.identity);
-        return result;
+        return _service.GetTargetStepsAsync(request.queueOid, direction, request.identity);
     }
 }

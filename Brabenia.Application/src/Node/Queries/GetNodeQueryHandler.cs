@@ -22,8 +22,7 @@ namespace Brabenia.Application.Node.Queries
         public async Task<MNodeDto> Handle(GetNodeQuery request, CancellationToken cancellationToken)
         {
             NodeHelper nodeHelper = new NodeHelper(_repository, _currentUser, _brabeniaDbContext);
-            var node = await nodeHelper.GetNodeDtoByIdAsync(request.Oid);
-            return node;
+            return await nodeHelper.GetNodeDtoByIdAsync(request.Oid);
         }
     }
 }

@@ -45,13 +45,11 @@ namespace Brabenia.Application.SearchGlobal.Queries
                 // The key holds the total count and the value holds the current page of nodes.
                 var foundNodes = await _searchGlobalRepository.GetSearchGlobal(searchConditions);
                 var foundNodesList = foundNodes.Value.ToList();
-                var vm = MapNodesToVm(foundNodesList, foundNodes.Key);
-                return vm;
+                return MapNodesToVm(foundNodesList, foundNodes.Key);
             }
             catch (Exception)
             {
-                var errorVM = MapNodesToVm(new List<Domain.Entities.MvNode>(), 0);
-                return errorVM;
+                return MapNodesToVm(new List<Domain.Entities.MvNode>(), 0);
             }
         }
 

@@ -21,12 +21,8 @@ namespace Brabenia.Application.Views.Queries
 
         public async Task<ViewsMethodsVm> Handle(GetFenixViewsQuery request, CancellationToken cancellationToken)
         {
-            ViewsMethodsVm result=new ViewsMethodsVm();
-         
-                // The service result replaces the preset empty model, so a null from the service
-                // is returned as null.
-                result = await _service.GetViewsOrMethodsAsync(request.identity,request.context,request.section,request.region,request.methodRegion,request.type);
-            return result;
+            // A null from the service is returned as null.
+            return await _service.GetViewsOrMethodsAsync(request.identity,request.context,request.section,request.region,request.methodRegion,request.type);
         }
     }
 }

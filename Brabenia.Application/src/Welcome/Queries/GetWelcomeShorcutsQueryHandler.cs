@@ -36,9 +36,7 @@ public class GetWelcomeShorcutsQueryHandler :
                                         .ApplySecurityIntersec(_context, "READ")
                                         .OrderBy(o => o.Sequence).ToListAsync();
 
-        var Shortcuts = GetWelcomeShorcuts(sections);
-
-        return Shortcuts;
+        return GetWelcomeShorcuts(sections);
     }
 
     /// <summary>

@@ -31,8 +31,6 @@ public class WizardStateQueryHandler :
         if (wizardState == null)
             return null;
 
-        var wizard = Wizard.LoadXml(wizardState);
-
-        return wizard;
+        return Wizard.LoadXml(wizardState);
     }
 }

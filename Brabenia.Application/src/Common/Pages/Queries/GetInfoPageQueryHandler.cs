@@ -69,8 +69,8 @@ internal class GetInfoPageQueryHandler : IRequestHandler<GetInfoPageQuery, InfoP
             Title = title,
             Description = description,
             SectionKey = key,
-            Xpath = $"SYSTEM_ROOT",
-            Identity = $"{1}",
+            Xpath = "SYSTEM_ROOT",
+            Identity = "1",
             SubTitle = "",
         };
         return infoPage;
