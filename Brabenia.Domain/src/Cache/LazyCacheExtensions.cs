@@ -122,9 +122,9 @@ namespace Brabenia.Domain.Cache
 
             if (aditionalKeys?.Length > 0)
             {
-                var ss = aditionalKeys.Aggregate((c, n) => $"{c}.{n}");
+                var joinedKeys = aditionalKeys.Aggregate((c, n) => $"{c}.{n}");
 
-                cacheKey = $@"{type}:{ss}";
+                cacheKey = $@"{type}:{joinedKeys}";
             }
 
             return cacheKey;

@@ -30,9 +30,7 @@ namespace Brabenia.Domain.Cache
 
         public static XmlSerializer? GetOrCreate(Type type)
         {
-            var xmlSerializerFactoryCache = Instance;
-
-            return xmlSerializerFactoryCache.GetSerializer(type);
+            return Instance.GetSerializer(type);
         }
 
         public XmlSerializer? GetSerializer(Type type)

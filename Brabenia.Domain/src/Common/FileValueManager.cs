@@ -238,9 +238,7 @@ namespace Brabenia.Domain.Common
 
             FileValueManager fileValueManager = new FileValueManager();
             fileValueManager.Files.Add(fileValueInfo);
-            string result = fileValueManager.GetValue();
-
-            return result;
+            return fileValueManager.GetValue();
         }
 
 

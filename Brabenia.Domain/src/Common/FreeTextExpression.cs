@@ -144,11 +144,9 @@ namespace Brabenia.Domain.Common
             string pattern = GetPattern(CultureName, wide);
             // Patterns are cached by their text, so each language and width pair compiles at most
             // once within that cache.
-            var regEx = RegularExpressionCache
+            return RegularExpressionCache
                           .Instance
                           .GetOrAdd(pattern, RegexOptions.IgnoreCase | RegexOptions.Multiline);
-
-            return regEx;
         }
 
         private static void EnsureRegexes()
@@ -210,9 +208,7 @@ namespace Brabenia.Domain.Common
                                                  : _regEx.Replace(input, " ");
                                                  
 
-            var coWords = words.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-
-            return coWords;
+            return words.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
 
@@ -346,8 +342,7 @@ namespace Brabenia.Domain.Common
             // The stop words go into {0} as a regex alternation without escaping, so the "." in
             // entries such as "Ud." matches any character; both base patterns are currently
             // identical, so "wide" adds no logical tokens.
-            string ret = string.Format(basePattern, stopwordsPattern);
-            return ret;
+            return string.Format(basePattern, stopwordsPattern);
         }
     }
 

@@ -96,9 +96,7 @@ namespace Brabenia.Domain.Entities
         /// </summary>
         public MActionInfo DeepCopy()
         {
-            var mActionInfo = ShalowCopy();
-
-            return mActionInfo;
+            return ShalowCopy();
         }
 
         public MActionInfo ShalowCopy()

@@ -113,10 +113,7 @@ namespace Brabenia.Domain.Entities
         /// </summary>
         public bool IsAutorender()
         {
-            bool autorender =
-              GetParameterValue<bool>("autorender", false);
-
-            return autorender;
+            return GetParameterValue<bool>("autorender", false);
         }
 
         public virtual ICollection<MDisplayControl> DisplayControls { get; set; } =

@@ -111,9 +111,7 @@ namespace Brabenia.Domain.Entities
             }
 
             // Use of AttributeDefinition is fine since it's defaulted below.
-            MAttribute result = Attributes.FirstOrDefault(a => a.AttributeDefinition?.Key == attributeKey);
-
-            return result;
+            return Attributes.FirstOrDefault(a => a.AttributeDefinition?.Key == attributeKey);
         }
 
         /// <summary>

@@ -306,18 +306,18 @@ namespace Brabenia.Domain.Grid
             //textValue must have a value in any case to be displayed
             string textValue = string.Empty;            
             //if the DatType is empty, get the recognized datatype
-            DataType typee = col?.DataType ?? default(DataType);
+            DataType dataType = col?.DataType ?? default(DataType);
             // A non-empty catalog overrides the declared data type so the catalog text is shown.
             if (col?.Catalog != null)
             {
                 if (col.Catalog.Count > 0)
                 {
                     //get the datatype of listlookup to get the name of the catalog
-                    typee = DataType.ListLookup;
+                    dataType = DataType.ListLookup;
                 }
             }
 
-            switch (typee)
+            switch (dataType)
             {
                 case DataType.Integer:
                 case DataType.Decimal:
@@ -325,14 +325,12 @@ namespace Brabenia.Domain.Grid
                 case DataType.String:
                     // EditedValue is dereferenced before the fallback, so a null edited value
                     // throws instead of falling back to Value.
-                    var s = celdValue?.EditedValue.ToString() ?? celdValue?.Value.ToString();
-                    textValue = s;
+                    textValue = celdValue?.EditedValue.ToString() ?? celdValue?.Value.ToString();
                     break;
                 case DataType.Percentage:
                     // A null edited value converts to 0; e.g. 25 becomes "0.25%".
                     var value = Convert.ToDouble(celdValue?.EditedValue);
-                    var percent = (value / 100.00).ToString() + "%";
-                    textValue = percent;
+                    textValue = (value / 100.00).ToString() + "%";
                     break;
                 case DataType.ListLookup:
                     // Matches on catalog Key; with no match the text stays empty.
@@ -344,8 +342,7 @@ namespace Brabenia.Domain.Grid
                 break;                
                 default:
                     // Same dereference order as the typed cases above.
-                    var d = celdValue?.EditedValue.ToString() ?? celdValue?.Value.ToString();
-                    textValue = d;
+                    textValue = celdValue?.EditedValue.ToString() ?? celdValue?.Value.ToString();
                     break;
             }
 
@@ -379,7 +376,7 @@ namespace Brabenia.Domain.Grid
                     attribute.ValidationMessage = "";
                     // The result is not used; the call only refreshes Valid and ValidationMessage
                     // on the cell.
-                    var result = attribute.ValidateCell(definitionCell);
+                    attribute.ValidateCell(definitionCell);
                 }                
             }
         }

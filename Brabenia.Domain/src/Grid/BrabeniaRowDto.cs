@@ -81,8 +81,6 @@ namespace Brabenia.Domain.Grid
         /// <returns></returns>
         public async Task<Boolean> ValidateCellsAsync(List<BrabeniaColumn> definitionColumns)
         {
-            var result = true;          
-
             var results = new List<Task<bool>>();
             foreach (CeldValue cell in this.Attributes)
             {

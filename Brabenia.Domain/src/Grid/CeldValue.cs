@@ -81,8 +81,7 @@ namespace Brabenia.Domain.Grid
         /// </summary>
         public async Task<bool> ValidateCellAsync(BrabeniaColumn definitionColumn)
         {
-            bool value = await Task.Run(() => this.ValidateCell(definitionColumn));
-            return value;
+            return await Task.Run(() => this.ValidateCell(definitionColumn));
         }
 
         /// <summary>

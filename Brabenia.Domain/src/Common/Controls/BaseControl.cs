@@ -20,7 +20,7 @@ public class BaseControl
     /// <summary>
     /// Same digit argument ReadOnlyControl uses for money, numeric and percentage values.
     /// </summary>
-    private const int _coFormattedDecimalPlaces = 4;
+    protected const int _coFormattedDecimalPlaces = 4;
     #endregion Fields
 
     #region Constructors

@@ -24,8 +24,7 @@ public class MoneyControl : InputControlBase
         {
             // Unparsable or empty stored values become 0 for ValueDecimal, while ValueDecimalStr
             // still keeps the raw text.
-            decimal dec = decimal.Zero;
-            ValueDecimal = dec;
+            ValueDecimal = decimal.Zero;
         }
         ValueDecimalStr = ValueString;
     }
@@ -142,9 +141,7 @@ public class MoneyControl : InputControlBase
     {
         // Formats with DecimalDigits places: 12.36 with DecimalDigits 2 gives 12.36 in
         // currency form.
-        decimal dec3 = val;
-        string strdec = dec3.ToString($"C{DecimalDigits}");
-        return strdec;
+        return val.ToString($"C{DecimalDigits}");
     }
         
     /// <summary>

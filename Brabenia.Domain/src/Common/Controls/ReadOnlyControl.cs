@@ -30,13 +30,13 @@ public class ReadOnlyControl : NoInteractiveControl
             case "MONEY":
                 // Money, numeric and percentage values use 4 as the digit argument; dates use the
                 // formatter's default.
-                ValueString = ValueString.GetValueStringFormatted(datatype, true, 4);
+                ValueString = ValueString.GetValueStringFormatted(datatype, true, _coFormattedDecimalPlaces);
                 break;
             case "NUMERIC":
-                ValueString = ValueString.GetValueStringFormatted(datatype, true, 4);
+                ValueString = ValueString.GetValueStringFormatted(datatype, true, _coFormattedDecimalPlaces);
                 break;
             case "PERCENTAGE":
-                ValueString = ValueString.GetValueStringFormatted(datatype, true, 4);
+                ValueString = ValueString.GetValueStringFormatted(datatype, true, _coFormattedDecimalPlaces);
                 break;
             default:
                 ValueString = ValueString.ToString();

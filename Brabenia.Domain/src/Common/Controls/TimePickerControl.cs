@@ -38,8 +38,8 @@ public class TimePickerControl : InputControlBase
         else
         {
             // An optional time may be empty, but a non-empty value must still match the pattern.
-            var valueString = string.IsNullOrEmpty(ValueString);
-            if (valueString)
+            var isEmpty = string.IsNullOrEmpty(ValueString);
+            if (isEmpty)
             {
                 IsValidControl = true;
                 return IsValidControl;

@@ -85,7 +85,6 @@ public static class ExceptionsExtensions
     /// <returns>The same message but with the delimiters to hide those CDATA tags.</returns>
     private static string GetProtectedXmlCDATAMessage(string message, string tagName)
     {
-        message = string.Format("<{0}><![CDATA[{1}]]></{0}>", tagName, message);
-        return message;
+        return string.Format("<{0}><![CDATA[{1}]]></{0}>", tagName, message);
     }
 }

@@ -114,11 +114,9 @@ public static class FreeTextExtensions
 
         // With conversion on, the joined tokens go through the state machine, which inserts NEAR
         // between adjacent terms and throws on an input that ends in an invalid state.
-        var result = convertToFreeTextValidExpression
+        return convertToFreeTextValidExpression
             ? ToFreeTextExpression(sWordsAndExactsNoNoise)
             : sWordsAndExactsNoNoise;
-
-        return result;
     }
 
     [Obsolete]
@@ -137,9 +135,9 @@ public static class FreeTextExtensions
             }
             else
             {
-                var isNumeric = 0;
-                if (int.TryParse(parts[i], out isNumeric))
-                    if (isNumeric > 9)
+                var number = 0;
+                if (int.TryParse(parts[i], out number))
+                    if (number > 9)
                     {
                         partsClean[j] = parts[i];
                         j++;

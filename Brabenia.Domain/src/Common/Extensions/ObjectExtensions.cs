@@ -113,8 +113,8 @@ public static class ObjectExtensions
 
         // Numbers are parsed with the active culture, and any value above zero counts as true, so
         // "0.5" is true and "-1" is false.
-        if (double.TryParse(s, NumberStyles.Any, GlobalizationUtilities.ActiveCultureInfo, out var isNumber))
-            result = isNumber > 0.0;
+        if (double.TryParse(s, NumberStyles.Any, GlobalizationUtilities.ActiveCultureInfo, out var number))
+            result = number > 0.0;
         else
             switch (s)
             {
@@ -306,9 +306,9 @@ public static class ObjectExtensions
                 {
                     result = value.ToString();
                 }
-                else if (TimeSpan.TryParse(value.OrEmpty(), CultureInfo.CurrentCulture, out var date))
+                else if (TimeSpan.TryParse(value.OrEmpty(), CultureInfo.CurrentCulture, out var time))
                 {
-                    result = date.ToString();
+                    result = time.ToString();
                 }
 
                 break;
@@ -369,8 +369,7 @@ public static class ObjectExtensions
                 switch (value)
                 {
                     case DateTime time:
-                        var now = time;
-                        result = now.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.CurrentCulture);
+                        result = time.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.CurrentCulture);
                         break;
                     case byte[] bytes:
                         // Byte arrays are read as UTF-16 text.

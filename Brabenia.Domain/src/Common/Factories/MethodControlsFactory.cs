@@ -78,8 +78,7 @@ namespace Brabenia.Domain.Common.Factories
             {
                 try
                 {
-                    var mc = new MultipleControl(control, Context);
-                    return mc;
+                    return new MultipleControl(control, Context);
                 }
                 catch (Exception x)
                 {
@@ -89,8 +88,7 @@ namespace Brabenia.Domain.Common.Factories
             }
             else
             {
-                var baseControl = CreateControlByType(control);
-                return baseControl;
+                return CreateControlByType(control);
 
             }
         }
@@ -342,9 +340,7 @@ namespace Brabenia.Domain.Common.Factories
 
             // The work runs synchronously on the calling thread; the task is already completed
             // when returned.
-            var t = Task.FromResult(this.BuildControls(controlsAll));
-
-            return t;
+            return Task.FromResult(this.BuildControls(controlsAll));
         }
     }
 }

@@ -90,8 +90,7 @@ namespace Brabenia.Domain.Common.Language
             }
 
             var parameterFound = this.GetParameter(name);
-            var value = parameterFound?.GetValue() ?? defaultValue;
-            return value;
+            return parameterFound?.GetValue() ?? defaultValue;
         }
 
         /// <summary>
@@ -136,8 +135,7 @@ namespace Brabenia.Domain.Common.Language
 
         public bool ExistsXPath(string xpath)
         {
-            var result = this.XmlManager.ExistsXPath(xpath);
-            return result;
+            return this.XmlManager.ExistsXPath(xpath);
         }
 
         /// <summary>

@@ -43,8 +43,7 @@ namespace Brabenia.Domain.Common.Language
         private static XmlSerializer GetSerializer()
         {
             var declaringType = MethodBase.GetCurrentMethod()?.DeclaringType;
-            var serializer = XmlSerializerFactoryCache.GetOrCreate(declaringType);
-            return serializer;
+            return XmlSerializerFactoryCache.GetOrCreate(declaringType);
         }
         /// <summary>
         /// Null when the XML has no wizard element; it is not created in the constructor.

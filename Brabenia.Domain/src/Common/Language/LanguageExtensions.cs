@@ -20,25 +20,25 @@ namespace Brabenia.Domain.Common.Language
             // Missing or unparsable text is read through ToValidBoolean rather than failing here.
             return parameter.Enabled.ToValidBoolean();
         }
-        public static void SetVisible(this IParameterBase parameter, bool enabled)
+        public static void SetVisible(this IParameterBase parameter, bool visible)
         {
-            parameter.Visible = enabled.ToString();
+            parameter.Visible = visible.ToString();
         }
         public static bool GetVisible(this IParameterBase parameter)
         {
             return parameter.Visible.ToValidBoolean();
         }
-        public static void SetRequired(this IParameterBase parameter, bool enabled)
+        public static void SetRequired(this IParameterBase parameter, bool required)
         {
-            parameter.Required = enabled.ToString();
+            parameter.Required = required.ToString();
         }
         public static bool GetRequired(this IParameterBase parameter)
         {
             return parameter.Required.ToValidBoolean();
         }
-        public static void SetEditable(this IParameterBase parameter, bool enabled)
+        public static void SetEditable(this IParameterBase parameter, bool editable)
         {
-            parameter.Editable = enabled.ToString();
+            parameter.Editable = editable.ToString();
         }
         public static bool GetEditable(this IParameterBase parameter)
         {

@@ -83,8 +83,7 @@ namespace Brabenia.Domain.Common.Language
                 throw new ArgumentNullException(nameof(name));
             }
             var parameterFound = GetParameter(name);
-            var value = parameterFound?.GetValue() ?? defaultValue;
-            return value;
+            return parameterFound?.GetValue() ?? defaultValue;
         }
 
         /// <summary>

@@ -42,8 +42,7 @@ namespace Brabenia.Domain.Common.Language
         private static XmlSerializer GetSerializer()
         {
             var declaringType = MethodBase.GetCurrentMethod()?.DeclaringType;
-            var serializer = XmlSerializerFactoryCache.GetOrCreate(declaringType);
-            return serializer;
+            return XmlSerializerFactoryCache.GetOrCreate(declaringType);
         }
     }
 }

@@ -105,8 +105,7 @@ public abstract class ConfigurationBase<T> : IConfigurationManager<T>, IXmlConfi
 
     public bool ExistsXPath(string xpath)
     {
-        var result = XmlManager.ExistsXPath(xpath);
-        return result;
+        return XmlManager.ExistsXPath(xpath);
     }
 }
 

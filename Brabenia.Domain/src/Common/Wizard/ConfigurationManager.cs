@@ -31,7 +31,6 @@ public class ConfigurationManager : ConfigurationBase
     {
         // Resolves to ConfigurationManager, and the serializer comes from the shared cache.
         var type = MethodBase.GetCurrentMethod()?.DeclaringType;
-        var result = XmlSerializerFactoryCache.GetOrCreate(type);
-        return result;
+        return XmlSerializerFactoryCache.GetOrCreate(type);
     }
 }

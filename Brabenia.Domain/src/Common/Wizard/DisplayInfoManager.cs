@@ -39,7 +39,6 @@ public class DisplayInfoManager : ConfigurationBase, IDisplayInfoManager
     {
         // Resolves to DisplayInfoManager, so LoadXml always deserializes that root type.
         var type = MethodBase.GetCurrentMethod()?.DeclaringType;
-        var result = XmlSerializerFactoryCache.GetOrCreate(type);
-        return result;
+        return XmlSerializerFactoryCache.GetOrCreate(type);
     }
 }

@@ -43,9 +43,9 @@ namespace Brabenia.Domain.Common.Wizard
 
    var xmlSerializer = XmlSerializerFactoryCache.GetOrCreate(typeof(ParametricManager<T>));
 
-   using (StringReader stringWriter = new StringReader(xml))
+   using (StringReader stringReader = new StringReader(xml))
    {
-    result = (ParametricManager<T>)xmlSerializer.Deserialize(stringWriter);
+    result = (ParametricManager<T>)xmlSerializer.Deserialize(stringReader);
     result.XmlConfig = xml;
    }
 
@@ -261,9 +261,9 @@ namespace Brabenia.Domain.Common.Wizard
      var currentValue = c.GetValue<bool>(false);
 
      // A null or unknown logical operator is treated as AND.
-     var type = c.Logical?.ToLowerInvariant();
+     var logical = c.Logical?.ToLowerInvariant();
 
-     switch (type)
+     switch (logical)
      {
       case "or":
        partial = (partial ?? false) || currentValue;

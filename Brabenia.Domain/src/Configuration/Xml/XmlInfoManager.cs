@@ -42,13 +42,11 @@ namespace Brabenia.Domain.Configuration.Xml;
 
             // Try to recognize the concrete type and return it
 
-            XmlInfoManager infoEntity = entity is MDisplay ? new DisplayInfoXml(entity.XmlConfig) :
+            return entity is MDisplay ? new DisplayInfoXml(entity.XmlConfig) :
                 entity is MDisplayControl ? new DisplayControlInfoXml(entity.XmlConfig) :
                 entity is MActionInfo ? new ActionInfoXml(entity.XmlConfig) :
                 entity is MSection ? new SectionInfoXml(entity.XmlConfig) :
                 throw new NotSupportedException();
-
-            return infoEntity;
         }
 
         public static XmlInfoManager CreateXmlConfigurationInfo(IXmlConfiguration xmlConfiguration, string rootTag = null)
@@ -218,8 +216,7 @@ namespace Brabenia.Domain.Configuration.Xml;
         {
             XDocument doc = XmlInfoDoc;
             // Paths are evaluated relative to the root element, not the document node.
-            object result = doc.Root?.XPathEvaluate(xPath);
-            return result;
+            return doc.Root?.XPathEvaluate(xPath);
         }
 
 

@@ -12,8 +12,7 @@ namespace Brabenia.Domain.Entities.Extensions
             if (!hasAutoRender)
                 return false;
 
-            var found = false;
-            return found;
+            return false;
         }
     }
 }

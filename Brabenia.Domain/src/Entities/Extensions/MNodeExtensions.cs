@@ -25,8 +25,7 @@ namespace Brabenia.Domain.Entities.Extensions
                 ctx.AddAttribute(attr.Key, value, attr.DataTypeKey, AttributeAction.Set, attr.Oid);
             }
 
-            var xml = ctx.GetXml();
-            return xml;
+            return ctx.GetXml();
         }
     }
 }

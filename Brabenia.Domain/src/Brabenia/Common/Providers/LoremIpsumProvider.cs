@@ -105,8 +105,7 @@ public class LoremIpsumProvider : ILoremIpsumProvider
     {
         // Seconds plus ten-thousandths of a second, e.g. 12.3456 s gives "123456". The value is at
         // most 599999, so it fits an int.
-        var seed = Convert.ToInt32(DateTime.UtcNow.ToString("ssffff"));
-        return seed;
+        return Convert.ToInt32(DateTime.UtcNow.ToString("ssffff"));
     }
 
     #endregion
@@ -160,24 +159,20 @@ public class LoremIpsumProvider : ILoremIpsumProvider
     public string GetProperName(int wordsCount = 3)
     {
         // Punctuation is removed from the whole phrase, and the spaces between words are kept.
-        var lipsum = _regexPunctuations.Replace(GetPhrase(wordsCount), string.Empty);
-        return lipsum;
+        return _regexPunctuations.Replace(GetPhrase(wordsCount), string.Empty);
     }
 
     public string GetPhrase(int wordsCount = 5)
     {
-        var lipsum = this;
         // The start index lies in [0, Words.Count - wordsCount), so the run always fits. A
         // wordsCount above Words.Count makes Next throw, and a wordsCount of 0 makes Aggregate
         // throw on the empty sequence.
-        var index = _RandomWord.Next(lipsum.Words.Count - wordsCount);
-        var phrase = lipsum.Words.Skip(index).Take(wordsCount).Aggregate((current, next) => current + " " + next);
-        return phrase;
+        var index = _RandomWord.Next(Words.Count - wordsCount);
+        return Words.Skip(index).Take(wordsCount).Aggregate((current, next) => current + " " + next);
     }
 
     public List<string> GetList(int length = 10, bool sorted = true)
     {
-        List<string> ret = null;
         // Same window rule as GetPhrase: length must not exceed Words.Count. Sorting uses the
         // default culture-aware string comparer on the picked run only.
         var index = _RandomWord.Next(Words.Count - length);
@@ -187,9 +182,7 @@ public class LoremIpsumProvider : ILoremIpsumProvider
         if (sorted)
             data = data.OrderBy(s => s);
 
-        ret = data.ToList();
-
-        return ret;
+        return data.ToList();
     }
 
     public int GetInt(int maxValue = int.MaxValue)
@@ -228,7 +221,7 @@ public class LoremIpsumProvider : ILoremIpsumProvider
     {
         // The double is converted to decimal before multiplying, so the product stays in decimal,
         // e.g. 0.25 * 200 = 50.
-        return Convert.ToDecimal((decimal)_RandomNumeric.NextDouble() * maxValue);
+        return (decimal)_RandomNumeric.NextDouble() * maxValue;
     }
 
     public double GetPercentage(double maxValue = 1)
@@ -239,9 +232,7 @@ public class LoremIpsumProvider : ILoremIpsumProvider
         if (maxValue < 0)
             maxValue = 0;
 
-        var percentage = _RandomNumeric.NextDouble() * maxValue;
-
-        return percentage;
+        return _RandomNumeric.NextDouble() * maxValue;
     }
 
     public double GetDouble(double maxValue = double.MaxValue)
@@ -388,9 +379,7 @@ public class LoremIpsumProvider : ILoremIpsumProvider
         if (cur == 0)
             cur = 1;
 
-        var provider = currencies[cur - 1];
-
-        return provider;
+        return currencies[cur - 1];
     }
 
     public T GetOptions<T>(params T[] options)
@@ -419,8 +408,7 @@ public class LoremIpsumProvider : ILoremIpsumProvider
         if (cur > options.Length)
             cur = options.Length;
 
-        var provider = options[cur - 1];
-        return provider;
+        return options[cur - 1];
     }
 
     public byte GetByte(byte maxValue = byte.MaxValue)
