@@ -1,5 +1,6 @@
 using System.Net.Http.Json;
 using System.Text.Json;
+using Brabenia.Domain.Common;
 using Brabenia.Infrastructure.Data;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
@@ -64,10 +65,10 @@ public class BrabeniaFactory : WebApplicationFactory<Program>
     /// Adds a node of the type (added first, of class NONE, when there is none), under the parent through an active
     /// nesting when one is given.
     /// </summary>
-    public async Task<int> NodeAsync(string typeKey, string smartKey, string name, int parentOid = 0, int acid = 2)
+    public async Task<int> NodeAsync(string typeKey, string smartKey, string name, int parentOid = 0, int acid = BrabeniaDbInitialiser.DefaultAcid)
     {
         await SqlAsync("INSERT INTO ss_types (ClassOid, Key, Name, Active, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
-            "SELECT 42, {0}, {0}, 1, datetime('now'), 0, datetime('now'), 0 WHERE NOT EXISTS (SELECT 1 FROM ss_types WHERE Key = {0})", typeKey);
+            "SELECT {1}, {0}, {0}, 1, datetime('now'), 0, datetime('now'), 0 WHERE NOT EXISTS (SELECT 1 FROM ss_types WHERE Key = {0})", typeKey, (int)Definitions.ClassKey.NONE);
         await SqlAsync("INSERT INTO ss_nodes (SmartKey, TypeOid, Name, Active, Acid, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
             "SELECT {0}, Oid, {1}, 1, {2}, datetime('now'), 0, datetime('now'), 0 FROM ss_types WHERE Key = {3}", smartKey, name, acid, typeKey);
         int oid = await ScalarAsync("SELECT max(Oid) AS Value FROM ss_nodes");

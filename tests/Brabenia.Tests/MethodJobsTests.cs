@@ -1,4 +1,5 @@
 using System.Text.Json;
+using Brabenia.Infrastructure.Data;
 
 namespace Brabenia.Tests;
 
@@ -24,7 +25,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
     /// A method (or a view, table ss_views) on a new display of the same name.
     /// </summary>
     private async Task<int> MethodAsync(string section, string region, string context, string display, string name, string xml = "<dspinfo/>",
-        string displayClass = "FORM", int acid = 2, string table = "ss_methods")
+        string displayClass = "FORM", int acid = BrabeniaDbInitialiser.DefaultAcid, string table = "ss_methods")
     {
         await DisplayAsync(display, name, xml, displayClass);
         await _factory.SqlAsync($"INSERT INTO {table} (SectionKey, RegionKey, ContextKey, DisplayKey, Name, Acid, Sequence, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
@@ -224,7 +225,7 @@ public class MethodJobsTests : IClassFixture<BrabeniaFactory>
     {
         await MethodAsync("TYPES", "MAIN", Root, "TYPED_FORM", "Typed form");
         await _factory.SqlAsync("INSERT INTO ss_action_infos (Key, XmlConfig, CreatedUtc, AuthorOid, ModifiedUtc, EditorOid) " +
-            "VALUES ('AI_DATE', '<aiinfo><parameter name=\"control\" value=\"datepicker\"/></aiinfo>', datetime('now'), 0, datetime('now'), 0)");
+            "VALUES ('AI_DATE', '<actioninfo><parameter name=\"control\" value=\"datepicker\"/></actioninfo>', datetime('now'), 0, datetime('now'), 0)");
         int age = await _factory.DefinitionAsync("AGE", "INTEGER");
         await ControlAsync("TYPED_FORM", "Agreed", 1, "<javascript><parameter name=\"control\" value=\"checkbox\"/></javascript>", "AI_DATE");
         await ControlAsync("TYPED_FORM", "Due", 2, actionInfo: "AI_DATE");

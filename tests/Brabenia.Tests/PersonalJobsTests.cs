@@ -1,4 +1,5 @@
 using System.Text.Json;
+using Brabenia.Infrastructure.Data;
 
 namespace Brabenia.Tests;
 
@@ -22,7 +23,7 @@ public class PersonalJobsTests : IClassFixture<BrabeniaFactory>
     /// <summary>
     /// A node of a search target type.
     /// </summary>
-    private async Task<int> TargetAsync(string typeKey, string name, int acid = 2)
+    private async Task<int> TargetAsync(string typeKey, string name, int acid = BrabeniaDbInitialiser.DefaultAcid)
     {
         int oid = await _factory.NodeAsync(typeKey, name, name, 1, acid);
         await _factory.SqlAsync("UPDATE ss_types SET SearchTarget = 1 WHERE Key = {0}", typeKey);

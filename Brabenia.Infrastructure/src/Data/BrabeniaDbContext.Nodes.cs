@@ -142,7 +142,7 @@ public partial class BrabeniaDbContext
         int user = GetCurrentUserOid();
         var stored = new MNode
         {
-            TypeOid = type.Oid, SmartKey = node.SmartKey, Name = node.Name, Active = 1, Acid = node.Acid > 0 ? node.Acid : parent?.Acid ?? 2,
+            TypeOid = type.Oid, SmartKey = node.SmartKey, Name = node.Name, Active = 1, Acid = node.Acid > 0 ? node.Acid : parent?.Acid ?? BrabeniaDbInitialiser.DefaultAcid,
             CreatedUtc = now, ModifiedUtc = now, AuthorOid = user, EditorOid = user
         };
         SsNodes.Add(stored);
