@@ -26,7 +26,6 @@ public class NumericControl : InputControlBase
         else
         {
             ValueDecimal = default;
-            // Empty ValueDecimalStr makes SetFormattedValue leave ValueString untouched.
             ValueDecimalStr = string.Empty;
         }
     }
