@@ -65,6 +65,10 @@ public class PersonalJobsTests : IClassFixture<BrabeniaFactory>
 
         Assert.Equal(2, vm.GetProperty("totalItems").GetInt32());
         Assert.Equal(["Mine A", "Mine B"], Names(vm.GetProperty("items")));
+
+        await _factory.SqlAsync("UPDATE ss_nodes SET ModifiedUtc = datetime('now', '-1 day') WHERE SmartKey = 'Mine B'");
+        vm = await _factory.SendAsync("GetMyItemsQuery", new { criteria = new { page = 1, pageSize = 10, orderBy = new { column = "LASTUPDATE", direction = "ASC" } } });
+        Assert.Equal(["Mine B", "Mine A"], Names(vm.GetProperty("items")));
     }
 
     [Fact]

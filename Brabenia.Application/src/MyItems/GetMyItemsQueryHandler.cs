@@ -89,11 +89,11 @@ namespace Brabenia.Application.MyItems
                         case "LASTUPDATE":
                             if (criteria.OrderBy.Direction.ToUpper() == "ASC")
                             {
-                                items = items.OrderByDescending(o => o.Modified).ToList();
+                                items = items.OrderBy(o => o.Modified).ToList();
                             }
                             else
                             {
-                                items = items.OrderBy(o => o.Modified).ToList();
+                                items = items.OrderByDescending(o => o.Modified).ToList();
                             }
                             break;
                         default:
