@@ -85,11 +85,7 @@ public class MWorkflowResult
 
     public static MWorkflowResult BuildErrorResult(string message) => BuildResult(STATUS_ERROR, message);
 
-    /// <summary>
-    /// The status passed here is STATUS_ERROR, not STATUS_WARNING, so HasAnAcceptableStatus returns
-    /// false for this result.
-    /// </summary>
-    public static MWorkflowResult BuildWarningResult(string message) => BuildResult(STATUS_ERROR, message);
+    public static MWorkflowResult BuildWarningResult(string message) => BuildResult(STATUS_WARNING, message);
 
     public static MWorkflowResult BuildSuccessResult(string message) => BuildResult(STATUS_SUCCESS, message);
 
