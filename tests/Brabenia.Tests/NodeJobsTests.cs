@@ -56,7 +56,7 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
         Assert.True(node.GetProperty("hasAttributes").GetBoolean());
 
         var nodes = await _factory.SendAsync("GetIdentityNodesQuery", new { identity = $"{project}_{task}_{hidden}" });
-        Assert.Equal([project.ToString(), task.ToString(), "0"], Strings(nodes, "oid"));
+        Assert.Equal([project.ToString(), task.ToString()], Strings(nodes, "oid"));
 
         var byKey = await _factory.SendAsync("GetNodeByTypeAndKeyQuery", new { type = "TASK", key = "P-HEAD-T" });
         Assert.Equal(task, byKey.GetProperty("oid").GetInt32());
@@ -70,6 +70,8 @@ public class NodeJobsTests : IClassFixture<BrabeniaFactory>
         int task = await _factory.NodeAsync("TASK", "Q-1-T", "Queued task", queue);
         Assert.Equal([queue.ToString(), task.ToString()], Strings(await _factory.SendAsync("GetQueueTaskNodesQuery", new { queueOid = queue, taskOid = task }), "oid"));
         Assert.Empty(await _factory.SendAsync("GetQueueTaskNodesQuery", new { queueOid = queue, taskOid = 1 }).ContinueWith(t => t.Result.EnumerateArray()));
+        int hidden = await _factory.NodeAsync("TASK", "Q-1-H", "Unreadable task", queue, acid: 999);
+        Assert.Empty(await _factory.SendAsync("GetQueueTaskNodesQuery", new { queueOid = queue, taskOid = hidden }).ContinueWith(t => t.Result.EnumerateArray()));
     }
 
     [Fact]

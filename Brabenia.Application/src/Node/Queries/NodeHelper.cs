@@ -28,7 +28,7 @@ namespace Brabenia.Application.Node.Queries
 
                 if (node == null)
                 {
-                    return new MNodeDto();
+                    return null;
                 }
 
                 bool hasAttributes = node.Attributes.Any();
