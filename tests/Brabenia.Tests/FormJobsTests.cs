@@ -79,6 +79,7 @@ public class FormJobsTests : IClassFixture<BrabeniaFactory>
     [Theory]
     [InlineData("", "7", "TITLE is required.")]
     [InlineData("Changed", "abc", "AMOUNT is invalid.")]
+    [InlineData("Changed", "a1b", "AMOUNT is invalid.")]
     public async Task SaveMethodCommand_refuses_a_required_empty_field_and_a_value_its_data_type_refuses(string title, string amount, string message)
     {
         int method = await FormAsync(), item = await ItemAsync();

@@ -15,9 +15,8 @@ public class NumericControl : InputControlBase
     #region Constructor ala
     public NumericControl(MDisplayControl control, MethodControlsContext context) : base(control, context)
     {
-        // Digits, an optional dot and at most one digit after it, unanchored: "12.5" matches, and
-        // "12.55" also matches through its leading "1".
-        Pattern = "\\d+\\.?\\d?(?!\\d)";
+        // The whole text is a number: an optional sign, digits, then an optional dot and digits.
+        Pattern = "^\\s*[-+]?\\d+\\.?\\d*\\s*$";
         if (decimal.TryParse(ValueString, System.Globalization.NumberStyles.Currency, System.Globalization.CultureInfo.CurrentCulture.NumberFormat, out decimal parsedDecimalStr))
         {
             ValueDecimal = parsedDecimalStr;
